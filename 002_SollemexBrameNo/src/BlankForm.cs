@@ -53,12 +53,12 @@ namespace Sollemex.BrameNo
 
 				switch (aMarquee2.MarqueeType)
 				{
-					case Sollemex.UILib.Marquee2.MARQUEE_TYPE_SUBTITLES:
+					case Sollemex.UILib.Marquee2.MARQTYPE_SUBTITLES:
 						SubTitlesInit();
 						break;
-					case Sollemex.UILib.Marquee2.MARQUEE_TYPE_NONE:
+					case Sollemex.UILib.Marquee2.MARQTYPE_STANDARD:
 						break;
-					case Sollemex.UILib.Marquee2.MARQUEE_TYPE_TIMEDMESSAGES:
+					case Sollemex.UILib.Marquee2.MARQTYPE_TIMEDMSG:
 						TimedMessagesInit();
 						break;
 				}
@@ -73,12 +73,12 @@ namespace Sollemex.BrameNo
 			{
 				switch (aMarquee2.MarqueeType)
 				{
-					case Sollemex.UILib.Marquee2.MARQUEE_TYPE_SUBTITLES:
+					case Sollemex.UILib.Marquee2.MARQTYPE_SUBTITLES:
 						this.timerAppPulse.Stop();
 						break;
-					case Sollemex.UILib.Marquee2.MARQUEE_TYPE_NONE:
+					case Sollemex.UILib.Marquee2.MARQTYPE_STANDARD:
 						break;
-					case Sollemex.UILib.Marquee2.MARQUEE_TYPE_TIMEDMESSAGES:
+					case Sollemex.UILib.Marquee2.MARQTYPE_TIMEDMSG:
 						this.timerAppPulse.Stop();
 						this.timedMessages.Stop();
 						this.timedMessages = null;
@@ -97,7 +97,7 @@ namespace Sollemex.BrameNo
 			{
 				switch (aMarquee2.MarqueeType)
 				{
-					case Sollemex.UILib.Marquee2.MARQUEE_TYPE_SUBTITLES:
+					case Sollemex.UILib.Marquee2.MARQTYPE_SUBTITLES:
 						// check if process still has data to process.
 						if (!this.subTitleProc.IsCompleted)
 						{
@@ -110,9 +110,9 @@ namespace Sollemex.BrameNo
 							}
 						}
 						break;
-					case Sollemex.UILib.Marquee2.MARQUEE_TYPE_NONE:
+					case Sollemex.UILib.Marquee2.MARQTYPE_STANDARD:
 						break;
-					case Sollemex.UILib.Marquee2.MARQUEE_TYPE_TIMEDMESSAGES:
+					case Sollemex.UILib.Marquee2.MARQTYPE_TIMEDMSG:
 						if (timedMessagesExec)
 						{
 							if (marqueeInitComplete)
@@ -166,6 +166,7 @@ namespace Sollemex.BrameNo
 				this.timedMessages.AddLineNumber = aMarquee2.TmsgAddLineNumber;
 				this.timedMessages.WaitDuration = new TimeSpan(0, 0, 0, 0, aMarquee2.TmsgWaitDuration);
 				this.timedMessages.MessageDuration = new TimeSpan(0, 0, 0, 0, aMarquee2.TmsgMsgDuration);
+				this.timedMessages.TimerInit();
 
 				this.timedMessagesExec = true;
 			}
@@ -193,13 +194,13 @@ namespace Sollemex.BrameNo
 		{
 			switch (aMarquee2.MarqueeType)
 			{
-				case Sollemex.UILib.Marquee2.MARQUEE_TYPE_SUBTITLES:
+				case Sollemex.UILib.Marquee2.MARQTYPE_SUBTITLES:
 					this.marqShowText = aLine;
 					this.marqueeShowTextStatus = 1;
 					break;
-				case Sollemex.UILib.Marquee2.MARQUEE_TYPE_NONE:
+				case Sollemex.UILib.Marquee2.MARQTYPE_STANDARD:
 					break;
-				case Sollemex.UILib.Marquee2.MARQUEE_TYPE_TIMEDMESSAGES:
+				case Sollemex.UILib.Marquee2.MARQTYPE_TIMEDMSG:
 					this.marqShowText = aLine;
 					this.marqueeShowTextStatus = 1;
 					break;
@@ -210,8 +211,8 @@ namespace Sollemex.BrameNo
 		{
 			if (aMarquee2 != null)
 			{
-				if ((aMarquee2.MarqueeType == Sollemex.UILib.Marquee2.MARQUEE_TYPE_TIMEDMESSAGES) |
-				   (aMarquee2.MarqueeType == Sollemex.UILib.Marquee2.MARQUEE_TYPE_SUBTITLES))
+				if ((aMarquee2.MarqueeType == Sollemex.UILib.Marquee2.MARQTYPE_TIMEDMSG) |
+				   (aMarquee2.MarqueeType == Sollemex.UILib.Marquee2.MARQTYPE_SUBTITLES))
 				{
 					this.timerAppPulse.Enabled = true;
 					this.timerAppPulse.Start();

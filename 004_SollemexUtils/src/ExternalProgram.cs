@@ -50,7 +50,7 @@ namespace Sollemex.Utils
             }
 
             this.FullPath = fullPathIn;
-            this.id2 = Sollemex.UtilsBase.DalvoVel.Id2RandomGet();
+            this.id2 = Sollemex.UtilsBase.SSUtils.Id2RandomGet();
         }
 
         public override String ToString()
@@ -85,7 +85,7 @@ namespace Sollemex.Utils
                 rtnNameStr = foundObj.Name;
             }
             else
-                rtnNameStr = "External Program Not found. " + DalvoVel.TargetIdBadRefErrorString(programId);
+                rtnNameStr = "External Program Not found. " + SSUtils.TargetIdBadRefErrorString(programId);
 
             return rtnNameStr;
         }
@@ -118,12 +118,12 @@ namespace Sollemex.Utils
             {
                 if (ex.NativeErrorCode == 2)
                 {
-                    DalvoVel.WriteMessageToAppLog(ex.Message + ". Check the path. error=" + ex.NativeErrorCode);
+                    SSUtils.WriteMessageToAppLog(ex.Message + ". Check the path. error=" + ex.NativeErrorCode);
                     nativeErrCd = ex.NativeErrorCode;
                 }
                 else if (ex.NativeErrorCode == 5)
                 {
-                    DalvoVel.WriteMessageToAppLog(ex.Message + ". You do not have permissions to this file. error=" + ex.NativeErrorCode);
+                    SSUtils.WriteMessageToAppLog(ex.Message + ". You do not have permissions to this file. error=" + ex.NativeErrorCode);
                     nativeErrCd = ex.NativeErrorCode;
                 }
             }
@@ -138,7 +138,7 @@ namespace Sollemex.Utils
             StringBuilder sb = new StringBuilder();
 
             sb.AppendLine();
-            sb.AppendLine(DalvoVel.horzRule);
+            sb.AppendLine(SSUtils.horzRule);
             sb.AppendLine("Name: " + this.Name);
             sb.AppendLine("Id: " + this.Id2);
             sb.AppendLine("Run Program: " + this.FullPath);
@@ -152,7 +152,7 @@ namespace Sollemex.Utils
                 sb.AppendLine("Use Standard Wait Time: " + this.UseStdFocusWindowWaitTime.ToString());
                 if (!this.UseStdFocusWindowWaitTime)
                 {
-                    sb.AppendLine("Custom Wait Time: " + DalvoVel.TimeNoLeadZerosFromMillisecs(this.FocusWindowWaitTime));
+                    sb.AppendLine("Custom Wait Time: " + SSUtils.TimeNoLeadZerosToStringMillisecs(this.FocusWindowWaitTime, 0));
                 }
             }
 

@@ -21,7 +21,7 @@ namespace Sollemex.Utils
         private bool addExtension = true;
         private bool overwritePrompt = true;
         private bool validateNames = true;
-        private string initialDirectory = DalvoVel.appUserDocsPath;
+        private string initialDirectory = SSUtils.appUserDocsPath;
         private string title = "File Open";
         private string defaultExt;
         private bool forceDialog = false;
@@ -36,7 +36,7 @@ namespace Sollemex.Utils
         {
             if (FileDialogParms.previousOpenedDirectory == "")
             {
-                FileDialogParms.previousOpenedDirectory = DalvoVel.appUserDocsPath;
+                FileDialogParms.previousOpenedDirectory = SSUtils.appUserDocsPath;
                 // fall back to the personal folder if the directory does not exist.
                 if (!Directory.Exists(FileDialogParms.previousOpenedDirectory))
                 {
@@ -161,7 +161,7 @@ namespace Sollemex.Utils
 
         private void InitialDirectoryChange(String fileOrDirName)
         {
-            string tempPath = DalvoVel.appUserDocsPath;
+            string tempPath = SSUtils.appUserDocsPath;
 
             if (fileOrDirName != null && fileOrDirName.Trim() != "")
             {
@@ -188,7 +188,7 @@ namespace Sollemex.Utils
             string fnameOnly = Path.GetFileName(fname);
             if (!Path.HasExtension(fnameOnly) & fnameOnly != "")
             {
-                fname += DalvoVel.filePathDelimiter;
+                fname += SSUtils.filePathDelimiter;
             }
 
             // check if what the user passed is a directory or filename.

@@ -41,7 +41,7 @@ namespace Sollemex.Utils
 
         public FileIOCB()
         {
-            this.LastUsedPath = DalvoVel.appUserDocsPath;  // initial path for saving docx is the local user's doc folder.
+            this.LastUsedPath = SSUtils.appUserDocsPath;  // initial path for saving docx is the local user's doc folder.
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace Sollemex.Utils
             {
                 modifiedMark = " *";
             }
-            return documentName + modifiedMark + " : " + DalvoVel.AppProductName;
+            return documentName + modifiedMark + " : " + SSUtils.AppProductName;
         }
 
         public void InitForNewDocument()
@@ -95,9 +95,9 @@ namespace Sollemex.Utils
                 }
 
                 // Replace invalid characters with underscore.
-                docName = DalvoVel.FileNameMakeValidChars(docName);
+                docName = SSUtils.FileNameMakeValidChars(docName);
 
-                workingNewPath = this.LastUsedPath + DalvoVel.filePathDelimiter +
+                workingNewPath = this.LastUsedPath + SSUtils.filePathDelimiter +
                                                 docName + "." + this.DocumentTypeExtension;
             }
             else
@@ -168,7 +168,7 @@ namespace Sollemex.Utils
             }
             if (!Directory.Exists(filepath))
             {
-                filepath = DalvoVel.appUserDocsPath;
+                filepath = SSUtils.appUserDocsPath;
             }
 
             return filepath;

@@ -35,7 +35,7 @@ namespace Sollemex.Utils
 
         public IPCCue()
         {
-            id2 = DalvoVel.Id2RandomGet();
+            id2 = SSUtils.Id2RandomGet();
             name = "IPC_Cue" + id2.ToString();
         }
 
@@ -65,7 +65,7 @@ namespace Sollemex.Utils
 
                 if (RemoteClients != null)
                 {
-                    int clientsIndex = IPCClient.FindIndexInListById(RemoteClients, ClientTargetId);
+                    int clientsIndex = Identify.FindInListReturnIndex(ClientTargetId, RemoteClients);
                     if (clientsIndex != -1)
                     {
                         clientStr = RemoteClients[clientsIndex].Name;

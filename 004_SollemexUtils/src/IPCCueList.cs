@@ -23,7 +23,7 @@ namespace Sollemex.Utils
 
         public IPCCueList()
         {
-            id2 = DalvoVel.Id2RandomGet();
+            id2 = SSUtils.Id2RandomGet();
             name = "IPCCueList" + id2.ToString();
         }
 
@@ -83,7 +83,7 @@ namespace Sollemex.Utils
 
             StringBuilder sb = new StringBuilder();
 
-            string str = DalvoVel.SectionHeading(heading);
+            string str = SSUtils.SectionHeading(heading);
 
             sb.AppendLine(str);
             sb.AppendLine("Name: " + Name);
@@ -96,7 +96,7 @@ namespace Sollemex.Utils
             int i = 1;
             foreach (IPCCue ipmCue in Cues)
             {
-                sb.AppendLine(i.ToString() + ". " + DalvoVel.horzRuleShort);
+                sb.AppendLine(i.ToString() + ". " + SSUtils.horzRuleShort);
                 sb.AppendLine(ipmCue.DescriptionGet());
                 i++;
             }

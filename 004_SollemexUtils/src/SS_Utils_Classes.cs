@@ -638,7 +638,7 @@ namespace Sollemex.Utils
             EnsureLowIsLow();
         }
 
-        private void EnsureLowIsLow()
+        public void EnsureLowIsLow()
         {
             if (low > high)
             {
@@ -717,6 +717,11 @@ namespace Sollemex.Utils
         public static Range GetValidNegativeIntegerRange()
         {
             return new Range(-2147483647, 0);
+        }
+
+        public object Clone()
+        {
+            return this.MemberwiseClone();
         }
 
         public override string ToString()

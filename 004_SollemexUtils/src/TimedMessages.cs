@@ -73,11 +73,11 @@ namespace Sollemex.Utils
         {
             if (!string.IsNullOrEmpty(MessagesFilename))
             {
-                this.Messages = DalvoVel.ReadTextFileToStringList(MessagesFilename);
+                this.Messages = SSUtils.ReadTextFileToStringList(MessagesFilename);
 
                 if (this.Messages.Count == 0)
                 {
-                    DalvoVel.WriteMessageToAppLog("Error:  Initialization failed. Messages file is empty or not found. Name=" + MessagesFilename);
+                    SSUtils.WriteMessageToAppLog("Error:  Initialization failed. Messages file is empty or not found. Name=" + MessagesFilename);
                     isInitialized = false;
                     return;
                 }
@@ -106,7 +106,7 @@ namespace Sollemex.Utils
             }
             else
             {
-                DalvoVel.WriteMessageToAppLog("Error: Could not start Timed Messages. Initialization failed.");
+                SSUtils.WriteMessageToAppLog("Error: Could not start Timed Messages. Initialization failed.");
             }
 
             return isRunning;

@@ -242,7 +242,7 @@ namespace Sollemex.UILib
                     ts = time12AM;
                     break;
             }
-            StatusMessageSet(sMsg, Severity.Low);
+            StatusMessageSet(sMsg, Severity.Info);
 
             return ts;
         }

@@ -132,7 +132,7 @@ namespace Sollemex.UILib
             else
             {
                 String msg = "Canceled or incorrect value was entered.";
-                this.StatusMessageSet(msg, Severity.Informational);
+                this.StatusMessageSet(msg, Severity.Info);
             }
         }
 

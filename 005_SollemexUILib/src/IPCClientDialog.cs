@@ -93,7 +93,7 @@ namespace Sollemex.UILib
 			}
 
 			msg = "Validation succeeded. No errors found.";
-			this.StatusMessageSet(msg, Severity.Ok);
+			this.StatusMessageSet(msg, Severity.Info);
 		}
 
 	}

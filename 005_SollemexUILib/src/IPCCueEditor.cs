@@ -100,7 +100,7 @@ namespace Sollemex.UILib {
 		}
 
 		private int ClientIndexFind (int clientId) {
-			return IPCClient.FindIndexInListById (remoteClients, clientId);
+			return Identify.FindInListReturnIndex (clientId, remoteClients);
 		}
 		
 		private void KeywordsVisibleSetup () {

@@ -74,7 +74,7 @@ namespace Sollemex.UILib
 
 			set {
 				clearAllButtonShow = value;
-				SetButtonVisibility(OKCancelDlgBtnIndex.BtIndex3, clearAllButtonShow);
+				SetButtonVisibility(BUTTON_3, clearAllButtonShow);
 			}
 		}
 
@@ -384,8 +384,8 @@ namespace Sollemex.UILib
 
 		void LocationInit()
 		{
-			SetButtonVisibility(OKCancelDlgBtnIndex.BtIndex3, true);
-			SetButtonText(OKCancelDlgBtnIndex.BtIndex3, "Reset");
+			SetButtonVisibility(BUTTON_3, true);
+			SetButtonText(BUTTON_3, "Reset");
 			tableLayoutPanel1.Location = new Point(8, 24);
 			RePerformLayout();
 		}

@@ -313,7 +313,7 @@ namespace Sollemex.UILib		// was Sollemex.ManageScreens
 			{
 				aMarquee.NumericCounterRange.Low = rangeNew.X;
 				aMarquee.NumericCounterRange.High = rangeNew.Y;
-				aMarquee.NumericCounterRange.OrderEndPoints();
+				aMarquee.NumericCounterRange.EnsureLowIsLow();
 				
 				// tell the control's text to update with the marquee's new value
 				tbNumCtrRange.Text = aMarquee.NumericCounterRange.ToString();

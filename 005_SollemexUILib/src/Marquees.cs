@@ -66,6 +66,26 @@ namespace Sollemex.UILib
         public static string[] MarqueeTypeNames = new string[] { "Standard Marquee", "Timed Messages", "Subtitles" };
 
         /// <summary>
+        /// Marquee box positions, as stored in Marquee2Style.Alignment. The values are the
+        /// AlignmentDialog indices (row*3 + column, 9 None, 10 Offset), so they also index
+        /// SSUtils.AlignmentNames. B = top row, C = centre row, S = bottom row.
+        /// </summary>
+        public enum Aligns
+        {
+            None = 9,
+            CustomPP = 10,
+            ST = 7,
+            SL = 6,
+            SR = 8,
+            CC = 4,
+            CL = 3,
+            CR = 5,
+            BT = 1,
+            BL = 0,
+            BR = 2
+        }
+
+        /// <summary>
         /// Element format - Timer Element on it's own
         /// </summary>
         public const int LIVEELEM_ELEMONLY = 0;

@@ -68,6 +68,16 @@ namespace Sollemex.UILib
             get { return this.tableLayoutPanelButtons.Height + this.description.Height; }
         }
 
+        /// <summary>
+        /// Height of everything on the form outside the work-area panel: the window frame, the
+        /// description and button rows and the table borders.
+        /// </summary>
+        public int HeightOfNonWorkArea()
+        {
+            // Measured from the current layout, so a hidden description row counts as collapsed.
+            return this.Height - this.panelWorkArea.Height;
+        }
+
         public void PanelWorkAreaDockFill(DockStyle aDockStyle)
         {
             // Any DockStyle is passed straight to the work-area panel, which the designer docks as
@@ -195,7 +205,7 @@ namespace Sollemex.UILib
             // the shared checker restarts the persist interval, so each new message gets the full
             // time before timerAppPulse_Tick can clear it. Because the checker is static, a
             // message set on any dialog restarts the interval for every open dialog.
-            this.statusMsgPersistTimeChecker.Reset();
+            OKCancelDialog.statusMsgPersistTimeChecker.Reset();
             this.statusMsgShowing = true;
             //=====================
             if (logMsg)

@@ -230,13 +230,13 @@ namespace Sollemex.UILib
 
 			switch (schedObj.RepeatType)
 			{
-				case Schedule.repeatTypeDaily:
+				case Schedule.REPEAT_Daily:
 					repeatFreqDaily = schedObj.RepeatFrequency;
 					break;
-				case Schedule.repeatTypeWeekly:
+				case Schedule.REPEAT_Weekly:
 					repeatFreqWeekly = schedObj.RepeatFrequency;
 					break;
-				case Schedule.repeatTypeMonthly:
+				case Schedule.REPEAT_MonthlyByDate:
 					repeatFreqMonthly = schedObj.RepeatFrequency;
 					break;
 				default:
@@ -291,7 +291,7 @@ namespace Sollemex.UILib
 			//Each RepeatType has a repeat frequency value range and a local storage value.
 			switch (schedObj.RepeatType)
 			{
-				case (Schedule.repeatTypeDaily):
+				case (Schedule.REPEAT_Daily):
 					repeatFreqRange = repeatFreqDailyRange;
 					textBoxIntRangeControlRepeatFrequency.IntegerRange = repeatFreqRange;
 					repeatFreq = repeatFreqDaily;
@@ -300,7 +300,7 @@ namespace Sollemex.UILib
 					textBoxIntRangeControlRepeatFrequency.TextBoxValue = repeatFreq;
 					lbRepeatUnits.Text = "days";
 					break;
-				case (Schedule.repeatTypeWeekly):
+				case (Schedule.REPEAT_Weekly):
 					repeatFreqRange = repeatFreqWeeklyRange;
 					textBoxIntRangeControlRepeatFrequency.IntegerRange = repeatFreqRange;
 					repeatFreq = repeatFreqWeekly;
@@ -309,7 +309,7 @@ namespace Sollemex.UILib
 					textBoxIntRangeControlRepeatFrequency.TextBoxValue = repeatFreq;
 					lbRepeatUnits.Text = "weeks";
 					break;
-				case Schedule.repeatTypeMonthly:
+				case Schedule.REPEAT_MonthlyByDate:
 					repeatFreqRange = repeatFreqMonthlyRange;
 					textBoxIntRangeControlRepeatFrequency.IntegerRange = repeatFreqRange;
 					repeatFreq = repeatFreqMonthly;
@@ -364,7 +364,7 @@ namespace Sollemex.UILib
 
 		private void UIUpdate()
 		{
-			if (schedObj.RepeatType == Schedule.repeatTypeMonthly)
+			if (schedObj.RepeatType == Schedule.REPEAT_MonthlyByDate)
 			{
 				expanderCtlMonthlybyDateOptions.Visible = true;
 			}
@@ -373,7 +373,7 @@ namespace Sollemex.UILib
 				expanderCtlMonthlybyDateOptions.Visible = false;
 				expanderCtlMonthlybyDateOptions.IsExpanded = false;
 			}
-			if (schedObj.RepeatType == Schedule.repeatTypeWeekly)
+			if (schedObj.RepeatType == Schedule.REPEAT_Weekly)
 			{
 				expanderCtlWeeklyOptions.Visible = true;
 			}
@@ -572,10 +572,10 @@ namespace Sollemex.UILib
 			//validate repeatType specific flags.
 			switch (schedObj.RepeatType)
 			{
-				case Schedule.repeatTypeDaily:
+				case Schedule.REPEAT_Daily:
 					repeatFreqDaily = schedObj.RepeatFrequency;
 					break;
-				case Schedule.repeatTypeWeekly:
+				case Schedule.REPEAT_Weekly:
 					if (schedObj.flagsDayOfWeek == 0)
 					{
 						okToReturn = true;
@@ -587,7 +587,7 @@ namespace Sollemex.UILib
 						validateErrMsg += SSUtils.crlf + SSUtils.crlf + "- Limit to Monthly Occurrence is set but no Occurrence selections are made.";
 					}
 					break;
-				case Schedule.repeatTypeMonthly:
+				case Schedule.REPEAT_MonthlyByDate:
 					if (schedObj.flagsDatesOfMonth == 0)
 					{
 						okToReturn = true;
@@ -669,12 +669,12 @@ namespace Sollemex.UILib
 		{
 			switch (schedObj.TimeType)
 			{
-				case Schedule.repeatDateTypeTOTimePeriod:
+				case Schedule.TIMETYPE_RANGE:
 					DateTime sTime = schedObj.StartTime;
 					TimeSpan sTOD = sTime.TimeOfDay;
 					if (sTOD.CompareTo(schedObj.EndTime.TimeOfDay) == 1)
 					{
-						StatusMessageSet("Invalid Time Range. End time was reset to Start time + 1 second.", Severity.Information);
+						StatusMessageSet("Invalid Time Range. End time was reset to Start time + 1 second.", Severity.Info);
 						schedObj.EndTime = schedObj.StartTime.AddSeconds(1);
 						UISetTimeText();
 					}
@@ -699,7 +699,7 @@ namespace Sollemex.UILib
 					localTP = tpe.ResultTimePeriod;
 					schedObj.StartTime = localTP.StartTime;
 					schedObj.EndTime = localTP.EndTime;
-					schedObj.TimeType = Schedule.repeatDateTypeTOTimePeriod;
+					schedObj.TimeType = Schedule.TIMETYPE_RANGE;
 					UISetTimeText();
 				}
 				else
@@ -718,7 +718,7 @@ namespace Sollemex.UILib
 			if (uiInitializing == false)
 			{
 				schedObj.TimePeriodId2 = selectedTP.Id2;
-				schedObj.TimeType = Schedule.repeatDateTypeTOPreDefined;
+				schedObj.TimeType = Schedule.TIMETYPE_PERIOD;
 				UISetTimeText();
 			}
 		}
@@ -772,13 +772,13 @@ namespace Sollemex.UILib
 			{
 				switch (schedObj.RepeatType)
 				{
-					case Schedule.repeatTypeDaily:
+					case Schedule.REPEAT_Daily:
 						repeatFreqDaily = textBoxIntRangeControlRepeatFrequency.TextBoxValue;
 						break;
-					case Schedule.repeatTypeWeekly:
+					case Schedule.REPEAT_Weekly:
 						repeatFreqWeekly = textBoxIntRangeControlRepeatFrequency.TextBoxValue;
 						break;
-					case Schedule.repeatTypeMonthly:
+					case Schedule.REPEAT_MonthlyByDate:
 						repeatFreqMonthly = textBoxIntRangeControlRepeatFrequency.TextBoxValue;
 						break;
 					default:
@@ -802,7 +802,7 @@ namespace Sollemex.UILib
 			{
 				scheduleFavorites = (Schedule)schedObj.Clone();
 				isFavoritesSaved = true;
-				StatusMessageSet("This Schedule saved as new Favorite.", Severity.Information);
+				StatusMessageSet("This Schedule saved as new Favorite.", Severity.Info);
 			}
 			else
 			{
@@ -816,7 +816,7 @@ namespace Sollemex.UILib
 			{
 				schedObj = (Schedule)scheduleFavorites.Clone();
 				ResetEditor();
-				StatusMessageSet("This Schedule reset from Favorites.", Severity.Information);
+				StatusMessageSet("This Schedule reset from Favorites.", Severity.Info);
 			}
 			else
 			{
@@ -834,7 +834,7 @@ namespace Sollemex.UILib
 		{
 			schedObj = new Schedule();
 			ResetEditor();
-			UIUtils.MessageWithSeveritySet(statusMsg, "This Schedule reset from Defaults.", Severity.Information);
+			UIUtils.MessageWithSeveritySet(statusMsg, "This Schedule reset from Defaults.", Severity.Info);
 		}
 
 		private void btCollapseAll_Click(object sender, EventArgs e)
@@ -855,7 +855,7 @@ namespace Sollemex.UILib
 			if (dateTimeEditor.ShowDialog() == DialogResult.OK)
 			{
 				schedObj.StartTime = dateTimeEditor.ResultDateTime;
-				schedObj.TimeType = Schedule.repeatDateTypeTOD;
+				schedObj.TimeType = Schedule.TIMETYPE_TOD;
 				UISetTimeText();
 			}
 		}
@@ -876,13 +876,13 @@ namespace Sollemex.UILib
 
 			switch (schedObj.TimeType)
 			{
-				case Schedule.repeatDateTypeTOD:
+				case Schedule.TIMETYPE_TOD:
 					btSetToToD.Enabled = true;
 					break;
-				case Schedule.repeatDateTypeTOTimePeriod:
+				case Schedule.TIMETYPE_RANGE:
 					btSetToTimeRange.Enabled = true;
 					break;
-				case Schedule.repeatDateTypeTOPreDefined:
+				case Schedule.TIMETYPE_PERIOD:
 					comboBoxTimePeriods.Enabled = true;
 					break;
 				default:

@@ -171,7 +171,7 @@ namespace Sollemex.UILib {
         void toolStripBtAdd1_Click(object sender, EventArgs e) {
             if( itemsChoiceList1.Count == 0) {
                 string errMsg = "No Items to choose from.";
-                StatusMessageSet(errMsg, Severity.WARNING);
+                StatusMessageSet(errMsg, Severity.Warning);
                 return;
             }
             int [] arrayInt = UIUtils.EZListBoxDialogMultiSelect(
@@ -195,7 +195,7 @@ namespace Sollemex.UILib {
         void toolStripBtAdd2_Click(object sender, EventArgs e) {
             if( itemsChoiceList2.Count == 0) {
                 string errMsg = "No Items to choose from.";
-                StatusMessageSet(errMsg, Severity.WARNING);
+                StatusMessageSet(errMsg, Severity.Warning);
                 return;
             }
             int [] arrayInt = UIUtils.EZListBoxDialogMultiSelect(
@@ -218,7 +218,7 @@ namespace Sollemex.UILib {
             int selectIndex = listBoxItems.SelectedIndex;
             if(selectIndex < 0) {
                 string errMsg = "Nothing is Selected.";
-                StatusMessageSet(errMsg, Severity.WARNING);
+                StatusMessageSet(errMsg, Severity.Warning);
             }
             return selectIndex;
         }

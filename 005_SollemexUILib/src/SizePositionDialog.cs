@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 using SSUtils = Sollemex.UtilsBase.SSUtils;
 
-using UIUtils = Sollemex.Utils.UI.UIUtils;
+using UIUtils = Sollemex.UILib.UIUtils;
 using Sollemex.Utils;
 
 namespace Sollemex.UILib

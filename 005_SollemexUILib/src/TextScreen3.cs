@@ -458,7 +458,7 @@ namespace Sollemex.UILib
                 buf.AppendLine("Color: " + SSUtils.ColorNearestNamed(this.dropShdwColor));
                 buf.AppendLine("Opacity: " + String.Format("{0:0.00}", this.dropShadowOpacity));
                 buf.AppendLine("Offset: " + this.dropShdwOffset.ToString());
-                buf.AppendLine("Shadow Type: " + TextScreen.DropShadowTypes[this.dropShadowType]);
+                buf.AppendLine("Shadow Type: " + TextScreen3.DropShadowTypes[this.dropShadowType]);
                 buf.AppendLine("Direction: " + SSUtils.AlignmentNames[this.dropShdwAlign]);
             }
             else

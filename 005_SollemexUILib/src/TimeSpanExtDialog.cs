@@ -7,7 +7,7 @@ namespace Sollemex.UILib
     /// <summary>
     /// Modal dialog that displays timespan in hours : minutes : seconds format
     /// </summary>
-    public class TimeSpanExtDialog : OKCancelDialog
+    public partial class TimeSpanExtDialog : OKCancelDialog
     {
         int maxMillisecs = int.MaxValue;
         TimeSpanExtInputCtl timeSpanExtInputCtlObj = null;

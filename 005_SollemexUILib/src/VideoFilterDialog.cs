@@ -712,7 +712,7 @@ namespace Sollemex.UILib
             {
                 fltrData = (FilterData)fltrDataOriginal.Clone();
                 Initialize();
-                StatusMessageSet("Filter reset.", Severity.Inform);
+                StatusMessageSet("Filter reset.", Severity.Info);
                 ValueChanged(ACT_FILTERTYPE);
             }
         }
@@ -734,7 +734,7 @@ namespace Sollemex.UILib
                 fltrData = new FilterData(currFilterType.FilterTypeId);
                 InitByFilterData();
                 ValueChanged(ACT_FILTERTYPE);
-                StatusMessageSet("New Filter added.", Severity.Inform);
+                StatusMessageSet("New Filter added.", Severity.Info);
                 isEmpty = false;
                 UIFreezeSet();
             }
@@ -751,7 +751,7 @@ namespace Sollemex.UILib
                 {
                     fltrData = (FilterData)UIUtils.FilterFavs[idx].Clone();
                     Initialize();
-                    StatusMessageSet("Filter reset from Favorite.", Severity.Inform);
+                    StatusMessageSet("Filter reset from Favorite.", Severity.Info);
                     ValueChanged(ACT_FILTERTYPE);
                     isEmpty = false;
                     UIFreezeSet();
@@ -769,7 +769,7 @@ namespace Sollemex.UILib
             {
                 FilterData fData = (FilterData)fltrData.Clone();
                 UIUtils.FilterFavs.Add(fData);
-                StatusMessageSet("This Filter was added to Filter Favorites.", Severity.Inform);
+                StatusMessageSet("This Filter was added to Filter Favorites.", Severity.Info);
             }
         }
 
@@ -888,7 +888,7 @@ namespace Sollemex.UILib
         {
             fltrData.Reinitialize();
             Initialize();
-            StatusMessageSet("Filter reset to default values.", Severity.Inform);
+            StatusMessageSet("Filter reset to default values.", Severity.Info);
             ValueChanged(ACT_FILTERTYPE);
         }
 

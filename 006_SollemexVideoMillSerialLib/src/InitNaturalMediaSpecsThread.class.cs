@@ -78,7 +78,8 @@ namespace Sollemex.VideoMill.SerialLib
 							}
 
 
-						if(! MediaManager.NatDurationAndTagsAcquire(item, true) )
+						MediaManager.NatDurationAndTagsAcquire(item, true);
+						if(item.MediaType == 0)
 							{
 							continue;
 							}

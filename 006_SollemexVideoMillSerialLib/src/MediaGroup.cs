@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Sollemex.VideoMill.Utils;
 using Sollemex.UILib;
 using Sollemex.Utils;
 using Sollemex.UtilsBase;

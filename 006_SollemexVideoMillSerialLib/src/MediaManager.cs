@@ -73,6 +73,7 @@ namespace Sollemex.VideoMill.SerialLib {
     public static int Fade_Mode = F_NOFADE;
     public static string timePrefix = string.Empty;
     public static bool acquireTimedOut = false;
+    public static int durations_secs = 1;       // unit argument of SSUtils.GetFormattedTime for durations: 1 seconds (2 minutes, 3 hours)
 
     public const int PRIMARY_DISPLAY         = 0;       // MONITOR DEVICE constants
     public const int LOADTMPL_OFF            = 0;
@@ -509,6 +510,24 @@ namespace Sollemex.VideoMill.SerialLib {
         SSUtils.WriteMessageToAppLog(winMediaInfo.Message);
       }
       return result;
+    }
+
+    // Loads an image file fully into a frozen BitmapImage (the file is not kept open); null if it cannot be read.
+    public static System.Windows.Media.Imaging.BitmapImage BitmapImageFromFilename(string fileName) {
+      if (string.IsNullOrEmpty(fileName) || !System.IO.File.Exists(fileName)) { return null; }
+      try {
+        var bi = new System.Windows.Media.Imaging.BitmapImage();
+        bi.BeginInit();
+        bi.CacheOption = System.Windows.Media.Imaging.BitmapCacheOption.OnLoad;
+        bi.UriSource   = new Uri(System.IO.Path.GetFullPath(fileName), UriKind.Absolute);
+        bi.EndInit();
+        bi.Freeze();
+        return bi;
+      }
+      catch (Exception ex) {
+        SSUtils.WriteMessageToAppLog("Error: image not loaded: " + fileName + "; " + ex.Message);
+        return null;
+      }
     }
 
     public static int MediaTypeGet(string fileName) {

@@ -193,23 +193,23 @@ namespace Sollemex.VideoMill.SerialLib
 			isModified = false;
 			switch (effectType)
 			{
-				case EffectItemType.OPACITY:
+				case (int)VideoEffectType.Opacity:
 					{ fromX = 0.0; toX = 1.0; }
 					break;
-				case EffectItemType.ROTATE:
+				case (int)VideoEffectType.Rotate:
 					{ fromX = 0.0; toX = 360.0; }
 					break;
-				case EffectItemType.SCALE:
+				case (int)VideoEffectType.Scale:
 					{ fromX = 1.0; toX = 0.5;
 						fromY = 1.0; toY = 0.5; usesXandY = true;
 					}
 					break;
-				case EffectItemType.SKEW:
+				case (int)VideoEffectType.Skew:
 					{ fromX = 0.0; toX = 45.0;
 						fromY = 0.0; toY = 45.0; usesXandY = true;
 					}
 					break;
-				case EffectItemType.TRANSLATE:
+				case (int)VideoEffectType.Translate:
 					{ fromX = 0.0; toX = 10.0;
 						fromY = 0.0; toY = 10.0; usesXandY = true;
 					}
