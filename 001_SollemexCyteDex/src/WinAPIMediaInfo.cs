@@ -79,6 +79,8 @@ namespace Sollemex.CyteDex
             this.Duration = TimeSpan.Zero;
             this.IsValid = true;
             this.Message = "";
+            this.TrackNumber = 0;
+            this.DateModified = WinAPILib.NULL_DateTime;
         }
     }
 }

@@ -35,7 +35,7 @@ namespace Sollemex.Utils
         /// The Name property is either the name of the shortcut (for user) or is the name of the command
         /// if no name is set.
         /// </summary>
-        public string Name { get { string retVal = name; if (name == "") { retVal = this.ToString(); } return retVal; } set { name = value; } }
+        public string Name { get { string retVal = name; if (name == "") { retVal = CommandName; } return retVal; } set { name = value; } }
         public int Id2 { get { id2 = id2 == 0 ? SSUtils.Id2RandomGet() : id2; return id2; } set { id2 = value; } }
         public static int CmdKeyToStringType { get { return cmdKeyToStringType; } set { cmdKeyToStringType = value; } }
         public string Text { get { return name; } set { name = value; } }

@@ -214,20 +214,21 @@ namespace Sollemex.Utils
         public void BuildFilter()
         {
             bool allFilesModeAlreadySet = false;
-            if (filterAL.Count == 0 | addAllFilesFilterFirst)
+            ArrayList filters = (ArrayList)filterAL.Clone();
+            if (filters.Count == 0 | addAllFilesFilterFirst)
             {
-                filterAL.Insert(0, ALLFILES_FILTER);
+                filters.Insert(0, ALLFILES_FILTER);
                 allFilesModeAlreadySet = true;
             }
 
             // build default extension
             filter = "";
             int entryNum = 0;
-            foreach (string strFilter in filterAL)
+            foreach (string strFilter in filters)
             {
                 if (entryNum == 0)
                 {
-                    defaultExt = strFilter;
+                    defaultExt = strFilter.Split('|')[1].Split(';')[0].Trim().TrimStart('*', '.');
                 }
                 filter = filter + strFilter + "|";
                 entryNum++;

@@ -539,7 +539,7 @@ namespace Sollemex.Utils
         /// <summary>
         /// The received messages received.
         /// </summary>
-        public string[] receivedMsgs = new string[20];
+        public string[] receivedMsgs = new string[21];
 
         /// <summary>
         /// The counter for msgs received.
@@ -841,9 +841,10 @@ namespace Sollemex.Utils
         {
             IPEndPoint result = null;
             int index = FindIPCRemoteClientConfigIndexById(aId2);
-            if (index != -1)
+            IPAddress ipAddr;
+            if (index != -1 && IPAddress.TryParse(iPCRemoteClientConfigs[index].ClientHostIPAddress, out ipAddr))
             {
-                result = RemoteReceiverEps[index];
+                result = RemoteReceiverEps.Find(ep => ep.Address.Equals(ipAddr) && ep.Port == iPCRemoteClientConfigs[index].ClientPort);
             }
             return result;
         }

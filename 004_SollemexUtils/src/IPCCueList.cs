@@ -29,7 +29,9 @@ namespace Sollemex.Utils
 
         public object Clone()
         {
-            return (IPCCueList)this.MemberwiseClone();
+            IPCCueList t = (IPCCueList)this.MemberwiseClone();
+            t.Cues = Cues.ConvertAll(cue => (IPCCue)cue.Clone());
+            return t;
         }
 
         public override string ToString()

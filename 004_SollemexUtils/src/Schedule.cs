@@ -696,6 +696,7 @@ namespace Sollemex.Utils
                     break;
                 case TIMETYPE_RANGE:
                     nowTime = aSchedule.EndTime.TimeOfDay.Ticks + graceTimeTicks;  //-- Allow .5 seconds grace.
+                    if (itemIntTime < aSchedule.StartTime.TimeOfDay.Ticks) { nowTime = -1; }  //-- Not started yet.
                     break;
                 case TIMETYPE_PERIOD:
                     //- Find the relevant period. 
@@ -703,6 +704,7 @@ namespace Sollemex.Utils
                     if (tPeriod != null)
                     {
                         nowTime = tPeriod.EndTime.TimeOfDay.Ticks + graceTimeTicks;  //-- Allow .5 seconds grace.
+                        if (itemIntTime < tPeriod.StartTime.TimeOfDay.Ticks) { nowTime = -1; }  //-- Not started yet.
                     }
                     break;
             }

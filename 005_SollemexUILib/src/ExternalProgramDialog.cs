@@ -105,7 +105,7 @@ namespace Sollemex.UILib
         private void ExternalProgramDialog_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (exPgmObj.Name.Trim() == "")
-                exPgmObj.Name = "UnNamed-" + exPgmObj.Id;
+                exPgmObj.Name = "UnNamed-" + exPgmObj.Id2;
         }
 
         private void cbUseFocusWindowWait_CheckedChanged(object sender, EventArgs e)

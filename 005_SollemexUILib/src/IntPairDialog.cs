@@ -503,7 +503,7 @@ namespace Sollemex.UILib
 				aRange = SSUtils.Range0ToIntMax;
 				break;
 			case 1:
-				aRange = Range.GetValidNegativeIntegerRange();
+				aRange = Range.GetValidIntegerRange();
 				break;
 			case 2:
 				aRange = SSUtils.RangeIntMinToIntMax;

@@ -631,7 +631,7 @@ namespace Sollemex.UILib		// was Sollemex.ManageScreens
 		private void ElementValidLineNumCheck()
 		//-----------------------------------------------------
 		{
-			if (aMarquee.TimerLinePlacement > aMarquee.LineContent.Count)
+			if (aMarquee.TimerLinePlacement >= aMarquee.LineContent.Count)
 			{
 				StatusMessageSet("Error: Active Element line placement out of bounds.",Sollemex.Utils.Severity.Error);
 			}

@@ -598,7 +598,7 @@ namespace Sollemex.UILib
 					break;
 			}
 
-			okToReturn = okToReturn && StartEndDatesValidate();
+			okToReturn = okToReturn || !StartEndDatesValidate();
 			if (okToReturn == true)
 			{
 				MessageBox.Show(validateErrMsg, "Validation Errors Detected", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -463,8 +463,8 @@ namespace Sollemex.UILib
         }
 
         /// <summary>
-        /// A null description keeps the dialog's own. resizeToDescription widens the dialog to the
-        /// description; trimResult trims the text returned. Returns DIALOG_CANCELLED on Cancel.
+        /// A null description keeps the dialog's own. resizeToDescription widens the dialog to fit a
+        /// long description; trimResult trims the text returned. Returns DIALOG_CANCELLED on Cancel.
         /// </summary>
         public static string EZTextBoxDialog(string title, string description, string initialText,
             bool resizeToDescription, bool trimResult)
@@ -476,7 +476,11 @@ namespace Sollemex.UILib
                     dlg.Description = description;
                 dlg.TextBoxText = initialText;
                 if (resizeToDescription)
+                {
+                    int width = dlg.Width;
                     dlg.ReSizeToDescriptionWidth();
+                    dlg.Width = Math.Max(width, dlg.Width);   // widen only
+                }
                 if (dlg.ShowDialog() != DialogResult.OK)
                     return DIALOG_CANCELLED;
                 return trimResult ? dlg.TextBoxText.Trim() : dlg.TextBoxText;

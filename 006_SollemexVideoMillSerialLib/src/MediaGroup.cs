@@ -155,10 +155,10 @@ namespace Sollemex.VideoMill.SerialLib {
                         val = i.ToString() + ". " + itm.Name;
                         desc.AppendLine(val);
                         groupHasItems = true;
+                        i++;
                         break;
                     }
                 }
-                i++;
             }
             if (!groupHasItems) {
                 desc.AppendLine ("No Media Items.");
@@ -182,10 +182,10 @@ namespace Sollemex.VideoMill.SerialLib {
                         val = i.ToString() + ". " + scriptItm.Name;
                         desc.AppendLine(val);
                         hasScripts = true;
+                        i++;
                         break;
                     }
                 }
-                i++;
             }
             if (!hasScripts) {
                 desc.AppendLine ("No Scripts.");

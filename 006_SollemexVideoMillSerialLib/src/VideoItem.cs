@@ -288,7 +288,7 @@ namespace Sollemex.VideoMill.SerialLib
             VideoItem newitem = (VideoItem)this.MemberwiseClone();
             newitem.effects = VideoEffect.XformListClone(effects);
             newitem.Id2 = SSUtils.Id2RandomGet();   // A clean and new item
-            isModified = false;
+            newitem.isModified = false;
             return newitem;
         }
 

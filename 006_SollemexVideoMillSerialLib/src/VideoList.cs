@@ -138,7 +138,7 @@ namespace Sollemex.VideoMill.SerialLib {
 			}
 
 			// If this file needs updated
-			if (verFile.CompareTo(ver) != 0) {
+			if (verFile.CompareTo(ver) < 0) {
 				InitNullValues();
 
 				doSave = true;

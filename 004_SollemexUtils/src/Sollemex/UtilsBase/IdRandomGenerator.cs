@@ -21,6 +21,11 @@ namespace Sollemex.UtilsBase
             return BitConverter.ToInt32(bytes, 0) & (int)0x7fffffff;
         }
 
+        public override int Next(int maxValue)
+        {
+            return Next(0, maxValue);
+        }
+
         public override int Next(int minValue, int maxValue)
         {
             long diff = (long)maxValue - minValue;
