@@ -72,7 +72,13 @@ static class Program
             return 1;
         }
         Control screen = Screens[args[0]]();
-        Form form = screen as Form ?? new Form { Text = args[0], ClientSize = screen.Size, Controls = { screen } };
+        Form form = screen as Form;
+        if (form == null)
+        {
+            var ok = new Button { Text = "&OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+            screen.Dock = DockStyle.Fill;
+            form = new Form { Text = args[0], ClientSize = new Size(screen.Width, screen.Height + ok.Height), Controls = { screen, ok }, AcceptButton = ok };
+        }
         Console.WriteLine("DialogResult: " + form.ShowDialog());
         foreach (var p in screen.GetType().GetProperties().Where(p => p.Name.StartsWith("Result") && p.CanRead))
             Console.WriteLine(p.Name + ": " + p.GetValue(screen));
