@@ -94,10 +94,7 @@ namespace Sollemex.UILib
         public object Clone()
         {
             DispAttrs clone = (DispAttrs)this.MemberwiseClone();
-            if( Colors == null )
-                Colors = new ColorGroup();
-
-            ColorGroup clg = (ColorGroup)Colors.Clone();
+            ColorGroup clg = (ColorGroup)(Colors ?? new ColorGroup()).Clone();
             clone.Colors = clg;
 
             Font font = null;

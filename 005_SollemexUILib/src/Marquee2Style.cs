@@ -354,7 +354,7 @@ namespace Sollemex.UILib
                     strSubSectHeading = SSUtils.SubSectionHead("Text Background Mask"); 
                     buf.AppendLine(strSubSectHeading);
                     buf.AppendLine("Apply Text Background Mask: " + aLineStyle.TextBgndMaskApply.ToString());
-                    buf.AppendLine("Outline Color: " + SSUtils.ColorNearestNamed(aLineStyle.TextBgndMaskColor));
+                    buf.AppendLine("Mask Color: " + SSUtils.ColorNearestNamed(aLineStyle.TextBgndMaskColor));
                     buf.AppendLine("Opacity: " + aLineStyle.TextBgndMaskOpacity);
                 }
 
@@ -363,7 +363,7 @@ namespace Sollemex.UILib
                     strSubSectHeading = SSUtils.SubSectionHead("Drop Shadow"); 
                     buf.AppendLine(strSubSectHeading);
                     buf.AppendLine("Apply Text  Drop Shadow: " + aLineStyle.DropShadowApply.ToString());
-                    buf.AppendLine("Outline Color: " + SSUtils.ColorNearestNamed(aLineStyle.DropShadowColor));
+                    buf.AppendLine("Shadow Color: " + SSUtils.ColorNearestNamed(aLineStyle.DropShadowColor));
                     buf.AppendLine("Opacity: " + aLineStyle.DropShadowOpacity);
                     buf.AppendLine("Shadow Direction: " + aLineStyle.DropShadowDirection);
                     buf.AppendLine("Blur Radius: " + aLineStyle.DropShadowBlurRadius);

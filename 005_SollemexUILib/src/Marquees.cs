@@ -502,7 +502,7 @@ namespace Sollemex.UILib
                 LineContent.Add(ds);
             }
             // for new marquee - used for most instances
-            this.TimerLinePlacement = Marquee2.TIMETYPE_COUNTDOWN;
+            this.TimerType = Marquee2.TIMETYPE_COUNTDOWN;
         }
 
 

@@ -153,9 +153,11 @@ namespace Sollemex.UILib
         streamToPrint = new StreamReader(filename);
         try
         {
-          // Each run gets a new document that carries the current Landscape value and its own
-          // PrintPage handler.
+          // Each run gets a new document that carries the saved printer choice, the current
+          // Landscape value and its own PrintPage handler.
           printDocument1 = new PrintDocument();
+          if (userPrinterSettings != null)
+            printDocument1.PrinterSettings = userPrinterSettings;
           printDocument1.DefaultPageSettings.Landscape = Landscape;
           if (thePrintFont == null)
           {

@@ -79,8 +79,8 @@ namespace Sollemex.UILib
         // to limited set of useable keys from the Keys enum
         public void KeysValuesSet(Array newKeysValues)
         {
-            // flush the current obj
-            shortcutKeyObj = new ShortcutKey();
+            // flush the current key
+            shortcutKeyObj.Key = Keys.None;
 
             // keysValues is swapped before the items are rebuilt, so the ComboBoxKeySelect lookup
             // below searches the new list.

@@ -129,7 +129,7 @@ namespace Sollemex.UILib
             if (!tpObj.IsValid())
             {
                 tpObj.EndTime = tpObj.StartTime;
-                UIUtils.MessageWithSeveritySet(statusMsg, "Start time later than End time. End was" +
+                StatusMessageSet("Start time later than End time. End was" +
                     " reset.", Severity.Warning);
             }
         }
