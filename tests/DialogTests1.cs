@@ -9,34 +9,13 @@ using Sollemex.UILib;
 using Sollemex.Utils;
 using Sollemex.UtilsBase;
 using Xunit;
+using static Sollemex.Tests.DialogDriver;
 
 namespace Sollemex.Tests.Dialogs1
 {
     // Dialogs are shown non-modally; buttons are pressed through their own click code.
     public class DialogTests1
     {
-        const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly;
-
-        static T F<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, All);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, name);
-        }
-
-        // Same as a user click: Button.OnClick also hands its DialogResult to the form.
-        static void Press(object d, string button)
-        {
-            try { typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(F<Control>(d, button), new object[] { EventArgs.Empty }); }
-            catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
-        }
-
-        static void Tool(object d, string item) => F<ToolStripItem>(d, item).PerformClick();
-        static void Put(object d, string box, string text) => F<Control>(d, box).Text = text;
-        static string Status(object d) => F<ToolStripStatusLabel>(d, "statusMsg").Text;
 
         class Probe : OKCancelDialog
         {

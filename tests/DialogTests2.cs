@@ -10,37 +10,13 @@ using Sollemex.UILib;
 using Sollemex.Utils;
 using Sollemex.UtilsBase;
 using Xunit;
+using static Sollemex.Tests.DialogDriver;
 
 namespace Sollemex.Tests.Dialogs2
 {
     // Dialogs are shown non-modally; buttons are pressed through their own click code.
     public class DialogTests2
     {
-        const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly;
-
-        static T F<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, All);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, name);
-        }
-
-        // Runs a protected Control.On... method, as a click or focus would.
-        static void Raise(Control c, string onMethod)
-        {
-            try { typeof(Control).GetMethod(onMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty }); }
-            catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
-        }
-
-        static void Press(object d, string button) => Raise(F<Control>(d, button), "OnClick");
-        static void Tool(object d, string item) => F<ToolStripItem>(d, item).PerformClick();
-        static void Put(object d, string box, string text) => F<Control>(d, box).Text = text;
-        // The status strip of OKCancelDialog.
-        static string Status(OKCancelDialog d) =>
-            ((ToolStripStatusLabel)typeof(OKCancelDialog).GetField("statusMsg", All).GetValue(d)).Text;
         static string Error(object d, string box) => F<ErrorProvider>(d, "errorProviderTimeSpanDialog").GetError(F<Control>(d, box));
 
         static Form Host(Control c)
@@ -199,15 +175,15 @@ namespace Sollemex.Tests.Dialogs2
                 TimePeriod r = d.ResultTimePeriod;
                 Assert.Equal(new DateTime(2000, 5, 6, 18, 0, 0), r.StartTime);
                 Assert.Equal(r.StartTime, r.EndTime);
-                Assert.Equal("Start time later than End time. End was reset.", Status(d));
+                Assert.Equal("Start time later than End time. End was reset.", BaseStatus(d));
                 var end = F<DateTimePicker>(d, "dateTimePickerEnd");
                 end.Value = new DateTime(2000, 5, 6, 7, 0, 0);
                 Assert.False(d.IsValid);
-                Assert.Equal("End time is not later than Start time.", Status(d));
+                Assert.Equal("End time is not later than Start time.", BaseStatus(d));
                 end.Value = new DateTime(2000, 5, 6, 20, 30, 0);
                 Assert.True(d.IsValid);
                 Press(d, "btSet12AM");
-                Assert.Equal("Time: 12AM = 00:00:00", Status(d));
+                Assert.Equal("Time: 12AM = 00:00:00", BaseStatus(d));
                 Assert.Equal(TimeSpan.Zero, r.StartTime.TimeOfDay);
                 Put(d, "tbName", "Evening");
                 Press(d, "btOK");

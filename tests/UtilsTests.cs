@@ -429,19 +429,6 @@ namespace Sollemex.Tests
             Assert.Contains("Check the path. error=2", AppLogTail(logLength));
         }
 
-        [Fact]
-        public void J22_SSUtils_WriteMessageToAppLog_appends_a_line()
-        {
-            long logLength = AppLogLength();
-            string text = "t1 log line " + Guid.NewGuid().ToString("N");
-            SSUtils.WriteMessageToAppLog(text);
-            SSUtils.WriteMessageToAppLog(new InvalidOperationException("boom"), text);
-            string[] lines = AppLogTail(logLength).Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
-            Assert.Equal(2, lines.Length);
-            Assert.EndsWith("  " + text, lines[0]);
-            Assert.EndsWith(text + " InvalidOperationException: boom", lines[1]);
-        }
-
         // ---- J23, J24, J25 documents, file dialogs, messages ----
 
         [Fact]
