@@ -255,9 +255,9 @@ namespace Sollemex.UILib
         public static void ScheduleTest(Schedule aSchedule)
         {
             string[] results = {
-                "Passed: the schedule is due today and its time has not passed.",
+                "Passed: the schedule's date and time checks pass now.",
                 "Failed: the schedule is not due on today's date.",
-                "Failed: the schedule's time of day has passed.",
+                "Failed: the schedule's time check fails now.",
                 "Failed: the schedule is not enabled." };
             int result = Schedule.ScheduleCheckTimeAndDateIsOK(aSchedule);
             MessageBox.Show("Tested at " + DateTime.Now.ToString() + "\n\n" + results[result],
