@@ -520,22 +520,31 @@ namespace Sollemex.Tests.Dialogs2
                 StopWatchTimer up = c.StopWatchInternalTimer;
                 Assert.False(up.IsCountDownTimer);
                 Tool(c, "toolStripBtAdd");
+                Tool(c, "toolStripBtAdd");
+                Tool(c, "toolStripBtSubtract");
+                Assert.Equal(1000, up.TimeInMilliSecs);
                 Tool(c, "toolStripBtReset");       // reset value 0: stays count-up
                 Assert.False(up.IsCountDownTimer);
+                Assert.Equal(0, up.TimeInMilliSecs);
 
                 var down = new StopWatchTimer(30000);
                 c.StopWatchInternalTimer = down;
                 Tool(c, "toolStripBtSubtract");
+                Assert.Equal(29000, down.TimeInMilliSecs);
                 Tool(c, "toolStripBtStart");
                 Assert.True(down.TimerIsRunning);
+                System.Threading.Thread.Sleep(50);
                 Tool(c, "toolStripBtStop");
                 Assert.False(down.TimerIsRunning);
+                Assert.InRange(down.TimeInMilliSecs, 28000, 28950);   // counted down while running
                 Tool(c, "toolStripBtClear");
                 Assert.False(down.IsCountDownTimer);
                 Tool(c, "toolStripBtReset");
                 Assert.True(down.IsCountDownTimer);
-                Assert.Equal(new[] { StopWatchButton.Add, StopWatchButton.Reset, StopWatchButton.Subtract, StopWatchButton.Start,
-                    StopWatchButton.Stop, StopWatchButton.Clear, StopWatchButton.Reset }, pressed.ToArray());
+                Assert.Equal(30000, down.TimeInMilliSecs);
+                Assert.Equal(new[] { StopWatchButton.Add, StopWatchButton.Add, StopWatchButton.Subtract, StopWatchButton.Reset,
+                    StopWatchButton.Subtract, StopWatchButton.Start, StopWatchButton.Stop, StopWatchButton.Clear, StopWatchButton.Reset },
+                    pressed.ToArray());
             }
         }
 
@@ -920,6 +929,31 @@ namespace Sollemex.Tests.Dialogs2
             Assert.NotEqual(t.Id2, c.Id2);
             Assert.Equal(t.Name, c.Name);
             Assert.Equal(t.Color3, c.Color3);
+        }
+
+        [Fact]
+        public void PrintDocumentForText_prints_all_its_lines_over_pages_on_each_run()
+        {
+            // Print() needs a printer (none here), so the document's own print events are run as it runs them.
+            var doc = new PrintDocumentForText(string.Join("\n", new string('x', 205).ToCharArray()));
+            using (var bmp = new Bitmap(200, 400))
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                var margins = new Rectangle(10, 10, 180, (int)(20 * PrintControls.PrintFont.GetHeight(g)));     // room for 20 lines
+                for (int run = 0; run < 2; run++)       // each run starts again from the first line
+                {
+                    typeof(PrintDocumentForText).GetMethod("OnBeginPrint", All).Invoke(doc, new object[] { new PrintEventArgs() });
+                    int pages = 0;
+                    PrintPageEventArgs e;
+                    do
+                    {
+                        e = new PrintPageEventArgs(g, margins, new Rectangle(0, 0, 200, 400), null);
+                        typeof(PrintDocumentForText).GetMethod("OnPrintPage", All).Invoke(doc, new object[] { e });
+                        pages++;
+                    } while (e.HasMorePages && pages < 20);
+                    Assert.Equal(11, pages);
+                }
+            }
         }
 
         [Fact]

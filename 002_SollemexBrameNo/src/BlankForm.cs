@@ -16,7 +16,16 @@ namespace Sollemex.BrameNo
 		public Marquee2WPF Marq2WPF
 		{
 			get { return marq2WPF; }
-			set { marq2WPF = value; }
+			// The marquee draws into this form's grid, so it is built as soon as it is handed in.
+			set
+			{
+				marq2WPF = value;
+				if (marq2WPF != null)
+				{
+					marq2WPF.GridRoot = GridRoot;
+					marq2WPF.Build();
+				}
+			}
 		}
 
 		private Marquee2WPF marq2WPF = null;

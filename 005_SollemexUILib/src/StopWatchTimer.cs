@@ -73,6 +73,14 @@ namespace Sollemex.UILib
             get { return this.timerIsRunning; }
         }
 
+        /// <summary>
+        /// The current time shown by the stop watch.
+        /// </summary>
+        public int TimeInMilliSecs
+        {
+            get { return (int)this.TimeNow(); }
+        }
+
         public void Start()
         {
             if (this.timerIsRunning)
