@@ -34,6 +34,25 @@ namespace Sollemex.Tests
         public static void Put(object d, string box, string text) => F<Control>(d, box).Text = text;
         // The dialog's status strip: its own where it has one (ScheduleEditor), else OKCancelDialog's.
         public static string Status(object d) => F<ToolStripStatusLabel>(d, "statusMsg").Text;
+        // Closes the next message box with this title once it opens; the function returns its text.
+        public static Func<string> MessageBoxCatch(string title)
+        {
+            string text = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.Text != title) continue;
+                    timer.Stop();
+                    text = (string)f.GetType().GetField("msgbox_text", All).GetValue(f);    // Mono's MessageBoxForm
+                    f.Close();
+                    return;
+                }
+            };
+            timer.Start();
+            return () => { timer.Stop(); return text; };
+        }
         // OKCancelDialog's status strip, behind one of the dialog's own (TimePeriodEditor).
         public static string BaseStatus(object d) =>
             ((ToolStripStatusLabel)typeof(Sollemex.UILib.OKCancelDialog).GetField("statusMsg", All).GetValue(d)).Text;

@@ -670,9 +670,25 @@ namespace Sollemex.Tests.Dialogs1
                 var start = F<MonthCalendar>(d, "monthCalendarStart");
                 F<MonthCalendar>(d, "monthCalendarEnd").SetDate(start.SelectionStart.AddDays(-3));
                 Assert.Equal("Dates Invalid: Start must be less than or equal to End date.", Status(d));
+                // Start after end blocks OK only while the date range applies, and the box names the dates.
+                F<CheckBox>(d, "cbApplyDateRange").Checked = true;
+                Func<string> box = MessageBoxCatch("Validation Errors Detected");
+                Press(d, "btOK");
+                d.Close();
+                Assert.False(d.IsDisposed);
+                Assert.Contains("- Dates Invalid: Start must be less than or equal to End date.", box());
                 // Weekly with no days would block OK; Cancel skips the checks.
                 F<ComboBox>(d, "comboBoxRepeatType").SelectedIndex = Schedule.REPEAT_Weekly;
                 Press(d, "btCancel");
+                d.Close();
+                Assert.True(d.IsDisposed);
+            }
+            using (var d = new ScheduleEditor(s, periods))
+            {
+                d.Show();
+                var start = F<MonthCalendar>(d, "monthCalendarStart");
+                F<MonthCalendar>(d, "monthCalendarEnd").SetDate(start.SelectionStart.AddDays(-3));
+                Press(d, "btOK");               // no date range applied: the dates don't block OK
                 d.Close();
                 Assert.True(d.IsDisposed);
             }

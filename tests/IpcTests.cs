@@ -158,25 +158,29 @@ namespace Sollemex.Tests
         }
 
         [Fact]
-        public void J13_IPCComms_more_than_20_messages_before_collect_keeps_listening()
+        public void J13_IPCComms_more_than_20_messages_before_collect_keeps_the_first_20()
         {
-            int peerPort, originPort;
+            int peerPort, originPort, received = 0;
             using (UdpClient peer = NewPeer(out peerPort))
             {
                 IPCComms comms = NewComms(out originPort, Remote(IPCClient.IPCREMOTE_BASEID2, peerPort));
+                IPCComms.ReceivedDataCallbackHandler = () => Interlocked.Increment(ref received);
                 try
                 {
                     Assert.True(comms.Initialize());
                     comms.ListenerStart();
 
-                    // 21 slots: after 21 messages the counter wraps, the next ones are kept.
+                    // 20 slots: once they are full, new messages are dropped and the held ones kept.
                     for (int i = 1; i <= 25; i++)
                     {
                         PeerSend(peer, originPort, "Msg " + i);
                         Thread.Sleep(2);
                     }
-                    WaitFor(() => comms.receivedMsgs[3] == "Msg 25");
-                    Assert.Equal(new[] { "Msg 22", "Msg 23", "Msg 24", "Msg 25" }, comms.ReceivedMsgsCollectAndReset());
+                    WaitFor(() => received == 25);
+                    string[] held = comms.ReceivedMsgsCollectAndReset();
+                    Assert.Equal(20, held.Length);
+                    Assert.Equal("Msg 1", held[0]);
+                    Assert.Equal("Msg 20", held[19]);
                     Assert.True(comms.IsListening);
 
                     PeerSend(peer, originPort, "Msg 26");
@@ -185,6 +189,7 @@ namespace Sollemex.Tests
                 }
                 finally
                 {
+                    IPCComms.ReceivedDataCallbackHandler = null;
                     comms.Close();
                 }
             }
@@ -205,11 +210,12 @@ namespace Sollemex.Tests
                     Assert.False(comms.Initialize());
                     Assert.Equal(1, comms.RemoteReceiverEpsCount);
 
-                    comms.Send("Msg to good", goodId);
-                    Assert.Equal("Msg to good", PeerReceive(peer));
-
                     Assert.False(comms.Send("Msg to bad", badId));
                     Assert.EndsWith("Client Id=" + badId, comms.ErrorMessage);
+
+                    // Earlier failures don't make a send that went out report false.
+                    Assert.True(comms.Send("Msg to good", goodId));
+                    Assert.Equal("Msg to good", PeerReceive(peer));
                 }
                 finally
                 {

@@ -11,7 +11,7 @@ using Xunit;
 namespace Sollemex.Tests.SerialLib
 {
     // MediaManager's statics are WPF-typed: under Mono any method that reads one (VideoItem.TimeEffective,
-    // AutoStep.NameSet, Marquee.SummaryGet, MediaManager itself) fails to load, so those stay untested here.
+    // MediaManager itself) fails to load, so those stay untested here.
     public class SerialLibTests : IDisposable
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), "t4serial_" + Guid.NewGuid().ToString("N"));
@@ -311,6 +311,10 @@ namespace Sollemex.Tests.SerialLib
             Assert.Equal(marq.linesAttrsList.Select(l => l.Id2), clone.linesAttrsList.Select(l => l.Id2));
             Assert.NotSame(marq.linesAttrsList[0], clone.linesAttrsList[0]);
 
+            marq.IsTimerInUse = true;
+            marq.TimerResetValue = 90000;
+            Assert.Contains("Timer Interval: 1:30", Lines(Marquee.SummaryGet(marq).ToString()));
+
             marq.DeleteALLLines();
             Assert.Equal(0, marq.NumberOfLines);
             Assert.Equal(4, clone.NumberOfLines);
@@ -364,11 +368,15 @@ namespace Sollemex.Tests.SerialLib
         }
 
         [Fact]
-        public void J87_AutoStep_TimeEffective_delay()
+        public void J87_AutoStep_delay_time_and_offset_text()
         {
             var delay = new AutoStep { Cmd = MediaItem.MEDIACMD_DELAY, StartAtOffset = 5000 };
             Assert.Equal(5000, AutoStep.TimeEffective(delay, null));
             Assert.Equal(0, AutoStep.TimeEffective(new AutoStep { Cmd = MediaItem.MEDIACMD_PLAY }, null));
+
+            delay.IsOffsetTimed = true;
+            Assert.Equal("Delay (5.0), Offset: 5.0", delay.NameSet(new VideoList(), null));
+            Assert.Equal(", Offset: 5.0", delay.GetTimeSettingText());
         }
 
         [Fact]

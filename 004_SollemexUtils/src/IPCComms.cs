@@ -539,7 +539,7 @@ namespace Sollemex.Utils
         /// <summary>
         /// The received messages received.
         /// </summary>
-        public string[] receivedMsgs = new string[21];
+        public string[] receivedMsgs = new string[20];
 
         /// <summary>
         /// The counter for msgs received.
@@ -667,8 +667,12 @@ namespace Sollemex.Utils
                     {
                         dataReceivedStr = ecdcUtilObj.Dc(dataReceivedStr);
                     }
-                    receivedMsgs[receivedMsgCtr.Value] = dataReceivedStr;
-                    receivedMsgCtr.Bump();
+                    // Once every slot holds an uncollected message, a new one is dropped.
+                    if (receivedMsgCtr.Value < receivedMsgs.Length)
+                    {
+                        receivedMsgs[receivedMsgCtr.Value] = dataReceivedStr;
+                        receivedMsgCtr.Bump();
+                    }
                     if (receivedDataCallbackHandler != null)
                     {
                         receivedDataCallbackHandler();
@@ -742,6 +746,7 @@ namespace Sollemex.Utils
 
             // Send message via UDP.
             dataSent = SSUtils.BytesUTF8Get(outMsg);
+            bool result = true;
             try
             {
                 clientOrigin.Send(dataSent,
@@ -759,8 +764,8 @@ namespace Sollemex.Utils
                 }
                 LogWriteline(errorMessage);
                 ErrorOccurred = true;
+                result = false;
             }
-            bool result = (!ErrorOccurred);
             if (result & logMessages)
             {
                 LogWriteline("Send To: " + remoteClientEp.ToString()

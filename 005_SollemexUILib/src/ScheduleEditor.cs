@@ -598,7 +598,11 @@ namespace Sollemex.UILib
 					break;
 			}
 
-			okToReturn = okToReturn || !StartEndDatesValidate();
+			if (schedObj.ApplyDateRange && !StartEndDatesValidate())
+			{
+				okToReturn = true;
+				validateErrMsg += SSUtils.crlf + SSUtils.crlf + "- " + badDateMsg;
+			}
 			if (okToReturn == true)
 			{
 				MessageBox.Show(validateErrMsg, "Validation Errors Detected", MessageBoxButtons.OK, MessageBoxIcon.Error);

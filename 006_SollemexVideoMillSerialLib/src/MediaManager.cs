@@ -73,7 +73,7 @@ namespace Sollemex.VideoMill.SerialLib {
     public static int Fade_Mode = F_NOFADE;
     public static string timePrefix = string.Empty;
     public static bool acquireTimedOut = false;
-    public static int durations_secs = 1;       // unit argument of SSUtils.GetFormattedTime for durations: 1 seconds (2 minutes, 3 hours)
+    public const int durations_secs = 1;       // unit argument of SSUtils.GetFormattedTime for durations: 1 seconds (2 minutes, 3 hours)
 
     public const int PRIMARY_DISPLAY         = 0;       // MONITOR DEVICE constants
     public const int LOADTMPL_OFF            = 0;
