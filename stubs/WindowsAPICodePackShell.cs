@@ -2,8 +2,9 @@
  * Stand-in for the Windows API Code Pack shell property system (Microsoft.WindowsAPICodePack.Shell
  * and ...Shell.PropertySystem), which no package source here serves. It has only the members that
  * 001/WinAPILib.cs uses. Values come from what the file itself tells: its extension, the perceived
- * kind of that extension (the shell's PERCEIVED_TYPE numbers) and its modified date. What only the
- * Windows shell knows (title, duration, frame or image size, track number) comes back null. Values
+ * kind of that extension (the shell's PERCEIVED_TYPE numbers) and its modified date; the media facts
+ * (title, duration, frame or image size, track number) come from the file's tags and headers as
+ * TagLibSharp reads them. A file TagLibSharp can't read, or a fact it doesn't hold, gives null. Values
  * are boxed as the real property system boxes them (string, Int32, DateTime, UInt32, UInt64).
  */
 using System;
@@ -20,6 +21,9 @@ namespace Microsoft.WindowsAPICodePack.Shell
     {
         private readonly string path;
         private readonly ShellProperties properties;
+        // The file as TagLibSharp read it, on the first media fact asked for; null if it can't read it.
+        private TagLib.File media;
+        private bool mediaRead = false;
 
         private ShellObject(string path)
         {
@@ -60,8 +64,51 @@ namespace Microsoft.WindowsAPICodePack.Shell
                 case "System.DateModified":
                     return isFolder ? Directory.GetLastWriteTime(path) : File.GetLastWriteTime(path);
                 default:
+                    return isFolder ? null : MediaPropertyGet(key.CanonicalName);
+            }
+        }
+
+        private object MediaPropertyGet(string canonicalName)
+        {
+            if (!mediaRead)
+            {
+                mediaRead = true;
+                try
+                {
+                    media = TagLib.File.Create(path);
+                }
+                catch (Exception)
+                {
+                    media = null;       // not a media format TagLibSharp knows, or a damaged file
+                }
+            }
+            if (media == null)
+                return null;
+            TagLib.Properties facts = media.Properties;
+            switch (canonicalName)
+            {
+                case "System.Title":
+                    return String.IsNullOrEmpty(media.Tag.Title) ? null : media.Tag.Title;
+                case "System.Media.Duration":
+                    return facts == null || facts.Duration <= TimeSpan.Zero ? null : (object)(UInt64)facts.Duration.Ticks;
+                case "System.Video.FrameWidth":
+                    return UInt32OrNull(facts == null ? 0 : facts.VideoWidth);
+                case "System.Video.FrameHeight":
+                    return UInt32OrNull(facts == null ? 0 : facts.VideoHeight);
+                case "System.Image.HorizontalSize":
+                    return UInt32OrNull(facts == null ? 0 : facts.PhotoWidth);
+                case "System.Image.VerticalSize":
+                    return UInt32OrNull(facts == null ? 0 : facts.PhotoHeight);
+                case "System.Music.TrackNumber":
+                    return UInt32OrNull(media.Tag.Track);
+                default:
                     return null;
             }
+        }
+
+        private static object UInt32OrNull(long value)
+        {
+            return value <= 0 ? null : (object)(UInt32)value;
         }
 
         // PERCEIVED_TYPE: 0 unknown, 1 text, 2 image, 3 audio, 4 video, 5 compressed, 6 document, 7 system, 8 application.

@@ -54,6 +54,34 @@ namespace Sollemex.Tests.SerialLib
         }
 
         [Fact]
+        public void J1_WinAPILib_MediaInfoGet_sound_duration_and_image_size()
+        {
+            // Half a second of 8 kHz mono 16-bit silence.
+            string wav = Path.Combine(dir, "beep.wav");
+            using (var w = new BinaryWriter(File.Create(wav)))
+            {
+                w.Write("RIFF".ToCharArray()); w.Write(36 + 8000); w.Write("WAVEfmt ".ToCharArray());
+                w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(16000); w.Write((short)2); w.Write((short)16);
+                w.Write("data".ToCharArray()); w.Write(8000); w.Write(new byte[8000]);
+            }
+            var info = new WinAPIMediaInfo();
+            WinAPILib.MediaInfoGet(wav, info);
+            Assert.True(info.IsValid);
+            Assert.Equal(WinAPILib.MEDIATYPE_AUDIO, info.MediaType);
+            Assert.Equal(TimeSpan.FromMilliseconds(500), info.Duration);
+
+            string png = Path.Combine(dir, "dot.png");
+            using (var bmp = new System.Drawing.Bitmap(7, 5))
+            {
+                bmp.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            WinAPILib.MediaInfoGet(png, info);
+            Assert.Equal(WinAPILib.MEDIATYPE_IMAGE, info.MediaType);
+            Assert.Equal(7, info.MediaWidth);
+            Assert.Equal(5, info.MediaHeight);
+        }
+
+        [Fact]
         public void J1_WinAPILib_each_call_starts_from_reset_facts()
         {
             var info = new WinAPIMediaInfo();
