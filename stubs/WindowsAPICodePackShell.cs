@@ -84,21 +84,21 @@ namespace Microsoft.WindowsAPICodePack.Shell
             }
             if (media == null)
                 return null;
-            TagLib.Properties facts = media.Properties;
+            TagLib.Properties facts = media.Properties ?? new TagLib.Properties();     // a file with tags alone
             switch (canonicalName)
             {
                 case "System.Title":
                     return String.IsNullOrEmpty(media.Tag.Title) ? null : media.Tag.Title;
                 case "System.Media.Duration":
-                    return facts == null || facts.Duration <= TimeSpan.Zero ? null : (object)(UInt64)facts.Duration.Ticks;
+                    return facts.Duration <= TimeSpan.Zero ? null : (object)(UInt64)facts.Duration.Ticks;
                 case "System.Video.FrameWidth":
-                    return UInt32OrNull(facts == null ? 0 : facts.VideoWidth);
+                    return UInt32OrNull(facts.VideoWidth);
                 case "System.Video.FrameHeight":
-                    return UInt32OrNull(facts == null ? 0 : facts.VideoHeight);
+                    return UInt32OrNull(facts.VideoHeight);
                 case "System.Image.HorizontalSize":
-                    return UInt32OrNull(facts == null ? 0 : facts.PhotoWidth);
+                    return UInt32OrNull(facts.PhotoWidth);
                 case "System.Image.VerticalSize":
-                    return UInt32OrNull(facts == null ? 0 : facts.PhotoHeight);
+                    return UInt32OrNull(facts.PhotoHeight);
                 case "System.Music.TrackNumber":
                     return UInt32OrNull(media.Tag.Track);
                 default:
