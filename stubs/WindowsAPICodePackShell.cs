@@ -17,7 +17,7 @@ namespace Microsoft.WindowsAPICodePack.Shell
     /// <summary>
     /// A file or folder, opened by its path.
     /// </summary>
-    public class ShellObject
+    public class ShellObject : IDisposable
     {
         private readonly string path;
         private readonly ShellProperties properties;
@@ -46,6 +46,16 @@ namespace Microsoft.WindowsAPICodePack.Shell
         public ShellProperties Properties
         {
             get { return properties; }
+        }
+
+        /// <summary>
+        /// Lets go of the file as TagLibSharp read it.
+        /// </summary>
+        public void Dispose()
+        {
+            if (media != null)
+                media.Dispose();
+            media = null;
         }
 
         // The value of a property of this item, or null where the stand-in cannot know it.

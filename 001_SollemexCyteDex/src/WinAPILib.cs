@@ -84,6 +84,7 @@ namespace Sollemex.CyteDex
                 return;
             }
 
+            using (shellObj)
             if (shellObj != null)
             {
                 int perceivedType = WinAPILib.GetValueInt32(shellObj.Properties.GetProperty(SystemProperties.System.PerceivedType));
@@ -117,6 +118,7 @@ namespace Sollemex.CyteDex
                 return;
             }
 
+            using (shellObj)
             if (shellObj != null)
             {
                 infoCB.DateModified = GetValueDateTime(shellObj.Properties.GetProperty(SystemProperties.System.DateModified));
@@ -191,7 +193,7 @@ namespace Sollemex.CyteDex
         private static Int32 GetValueInt32(IShellProperty value)
         {
             if (value == null || value.ValueAsObject == null)
-                return NULL_Int;
+                return 0;
             else
             {
                 return (Int32)value.ValueAsObject;
