@@ -403,6 +403,7 @@ namespace Sollemex.BrameNo
             for (int i = 0; i < FilterNames.Length; i++)
             {
                 FilterNames[i] = FilterTypes[i].Name;
+                FilterIds[i] = FilterTypes[i].FilterTypeId;
             }
 
         }
