@@ -801,7 +801,7 @@ namespace Sollemex.BrameNo
             borderActH = marqBorder.ActualHeight;
 
             double gridRootActualWidthMinusTotalHAppMrgnsRight = GridRoot.ActualWidth - (aMarquee2Style.BoxRenderAttrs.Margin.Left + aMarquee2Style.BoxRenderAttrs.Margin .Right);
-            double oldMsgW = metricTxtBlocks[0].ActualWidth;
+            double oldMsgW = metricTxtBlocks.Count > 0 ? metricTxtBlocks[0].ActualWidth : 0;
             double stkPnlW = stckPnl.ActualWidth;
 
             // Nothing is computed while the first measuring block still has width 0, so every
