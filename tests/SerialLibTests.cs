@@ -145,6 +145,7 @@ namespace Sollemex.Tests.SerialLib
             proc.CheckCurrentPosition(3000);
             Assert.Equal("Two<br>lines", sent.Last());
             Assert.Equal(-1, proc.GoToNewPosition(3000));
+            Assert.Equal("", sent.Last());      // the text on screen is cleared
             Assert.True(proc.IsCompleted);
         }
 

@@ -3,7 +3,7 @@
  * LoadSRT fills the list and resets the cursor. CheckCurrentPosition then steps through one entry
  * at a time: it sends the entry's text through the callback at its start and an empty string at
  * its end, and moves on only after the end. GoToNewPosition and GoToPosition0 reposition the
- * shared index, current entry and showing flag.
+ * shared index and current entry, and clear a shown entry's text.
  */
 using System.Collections.Generic;
 using System.Linq;
@@ -51,6 +51,11 @@ namespace Sollemex.BrameNo
             {
                 Reset();
                 IsInitialized = true;
+            }
+            else
+            {
+                if (currShowing) { SubtitleClear(); }
+                IsInitialized = false;
             }
         }
 
@@ -101,7 +106,7 @@ namespace Sollemex.BrameNo
             {
                 currSubtitleCBIdx = 0;
                 currSubtitleCB = subtitles[0];
-                currShowing = false;
+                if (currShowing) { SubtitleClear(); }
                 isCompleted = false;
             }
             else { isCompleted = true; }
@@ -129,11 +134,11 @@ namespace Sollemex.BrameNo
                 searchIdx++;
             }
 
+            if (currShowing) { SubtitleClear(); }
             if (foundIdx != -1)
             {
                 currSubtitleCBIdx = foundIdx;
                 currSubtitleCB = foundCB;
-                currShowing = false;
                 isCompleted = false;
             }
 
