@@ -58,7 +58,8 @@ namespace Sollemex.MediaMP
                    return new TimeSpan(0); }
             set {
                 position = value;
-                soundPlayer1.Position = position;
+                if (soundPlayer1 != null)
+                    soundPlayer1.Position = position;
                 }}
         public   static int     OpenStatus { get { return openStatus; } set { openStatus = value; } }
 
