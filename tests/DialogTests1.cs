@@ -93,10 +93,11 @@ namespace Sollemex.Tests.Dialogs1
                 Assert.Equal("Top Right", Status(d));
                 Color lit = F<Control>(d, "btTopright").BackColor;
                 Assert.NotEqual(lit, F<Control>(d, "btCenter").BackColor);
-                // Set in code: only the number changes, the highlight and status stay.
+                // Set in code: the highlight and status move to the new choice.
                 d.ResultValue = 7;
-                Assert.Equal(lit, F<Control>(d, "btTopright").BackColor);
-                Assert.Equal("Top Right", Status(d));
+                Assert.Equal(lit, F<Control>(d, "btBottom").BackColor);
+                Assert.NotEqual(lit, F<Control>(d, "btTopright").BackColor);
+                Assert.Equal("Bottom", Status(d));
                 Press(d, "btOffset");
                 Assert.Equal(10, d.ResultValue);
                 Press(d, "btOK");

@@ -59,8 +59,8 @@ namespace Sollemex.UILib
 
         private int resultValue;
         /// <summary>
-        /// Setting this changes only the stored index. The button colours and the status line stay
-        /// as they were.
+        /// Setting this changes the stored index and moves the highlight and the status line to
+        /// the new choice.
         /// </summary>
         public int ResultValue
         {
@@ -70,7 +70,9 @@ namespace Sollemex.UILib
             }
             set
             {
+                ButtonsUnHighlight();
                 resultValue = value;
+                ButtonsHighlight();
             }
         }
 
