@@ -140,8 +140,11 @@ namespace Sollemex.UILib
 			{
 				//Set after arrayList is passed in.
 				isNameIntValuePairMode = value;
-				newObjectCallbackHandler = new theNewObjectCallbackHandler(this.NameIntValuePairGetNew);
-				editObjectCallbackHandler = new theEditObjectCallbackHandler(this.NameIntValuePairEdit);
+				if (isNameIntValuePairMode)
+				{
+					newObjectCallbackHandler = new theNewObjectCallbackHandler(this.NameIntValuePairGetNew);
+					editObjectCallbackHandler = new theEditObjectCallbackHandler(this.NameIntValuePairEdit);
+				}
 			}
 		}
 
@@ -389,7 +392,10 @@ namespace Sollemex.UILib
 					ArrayList newArrItems = GetNewListItemMulti();
 					foreach (object oneNewObj in newArrItems)
 					{
-						listBox1.Items.Add(oneNewObj);
+						if (listBox1.Items.Count < maxSizeOfList)
+						{
+							listBox1.Items.Add(oneNewObj);
+						}
 					}
 					listBox1.SelectedIndex = listBox1.Items.Count - 1;
 					lbStatus.Text = "";
@@ -776,6 +782,7 @@ namespace Sollemex.UILib
 					listOfRemovedObjects.Add(anObject); 
 				}
 				listBox1.Items.Clear();
+				btUndoRemove.Enabled = false;
 			}
 			currListCount = listBox1.Items.Count;
 		}
@@ -901,7 +908,10 @@ namespace Sollemex.UILib
 						e.Handled = true;
 						break;
 					case Keys.Delete:
-						Remove_Click();
+						if (enableRemove)
+						{
+							Remove_Click();
+						}
 						e.Handled = true;
 						break;
 					default:
