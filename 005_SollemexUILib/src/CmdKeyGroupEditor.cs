@@ -133,6 +133,7 @@ namespace Sollemex.UILib
 
                 cmdKeyList = aReturnedList;
             }
+            aArrayListEditor.Dispose();
             CommandKey.CmdKeyToStringType = type;
 
             // returns entire CmdKeyArray
@@ -148,6 +149,7 @@ namespace Sollemex.UILib
             {
                 cmdKey.Shortcut = aShortcutKeyEdit.ResultShortcutKey;
             }
+            aShortcutKeyEdit.Dispose();
             return cmdKey;
         }
 
