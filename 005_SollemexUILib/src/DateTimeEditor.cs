@@ -83,11 +83,13 @@ namespace Sollemex.UILib {
                 case FORMAT_DateAndTime:
                     title = "Date / Time";
                     dateTimePicker1.ShowUpDown = false;
+                    dateTimePicker1.Format = DateTimePickerFormat.Time;
                     labelDate.Visible = true;
                     SetButtonVisibility(3, true);
                     break;
                 case FORMAT_DateOnly:
                     title = "Date";
+                    dateTimePicker1.ShowUpDown = false;
                     dateTimePicker1.Format = DateTimePickerFormat.Long;
                     labelDate.Visible = true;
                     SetButtonVisibility(3, false);
@@ -95,6 +97,7 @@ namespace Sollemex.UILib {
                 case FORMAT_TimeOnly12Hour:
                     title = "Time";
                     dateTimePicker1.ShowUpDown = true;
+                    dateTimePicker1.Format = DateTimePickerFormat.Time;
                     labelDate.Visible = false;
                     SetButtonVisibility(3, true);
                     break;
