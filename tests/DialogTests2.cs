@@ -667,7 +667,7 @@ namespace Sollemex.Tests.Dialogs2
             var d = new DimensionsCB();
             Assert.False(d.IsModified);
             d.Bounds = new Rectangle(10, 20, 300, 200);
-            Assert.False(d.IsModified);
+            Assert.True(d.IsModified);
             Assert.Equal(new Point(10, 20), d.Location);
             Assert.Equal("{X=10,Y=20,Width=300,Height=200}", d.DimensionsText());
             d.Location = new Point(5, 5);

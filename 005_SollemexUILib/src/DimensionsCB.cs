@@ -58,7 +58,7 @@ namespace Sollemex.UILib
         public int DisplayLogicalIndex { get { return displayLogicalIndex; } set { displayLogicalIndex = value; } }
 
         // these bounds and location are the refresh points for the listed form
-        public Rectangle Bounds { get { return new Rectangle(location, sizeWH); } set { location = value.Location; sizeWH = value.Size; } }
+        public Rectangle Bounds { get { return new Rectangle(location, sizeWH); } set { location = value.Location; sizeWH = value.Size; Modified(); } }
         public Point Location { get { return location; } set { location = value; Modified(); } }
         public Size SizeWH { get { return sizeWH; } set { sizeWH = value; Modified(); } }
         public int SizeMode { get { return sizeMode; } set { sizeMode = value; } }
