@@ -708,7 +708,7 @@ namespace Sollemex.Tests.Dialogs2
             {
                 a.Image = png;
                 a.ImageSizeMode = PictureBoxSizeMode.StretchImage;
-                Assert.False(DispAttrs.ControlPictureBoxImageSet(pb, DispAttrs.AttrId.Image, a));
+                Assert.True(DispAttrs.ControlPictureBoxImageSet(pb, DispAttrs.AttrId.Image, a));
                 Assert.Equal(new Size(7, 5), pb.Image.Size);
                 Assert.Equal(new Size(50, 20), pb.Size);
             }

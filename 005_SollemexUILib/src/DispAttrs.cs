@@ -121,7 +121,7 @@ namespace Sollemex.UILib
 
         // display attributes signature entries
 
-        public static Array attrIdEnumValues = null;
+        public static Array attrIdEnumValues = Enum.GetValues(typeof(AttrId));
         public static string[] AttrNames = new string[]{"Anchor","AutoSize","Background Image","Background Image Layout",
                                                             "Border Style","Colors","Dock Style",
                                                             "Font","Image","Image Alignment",
@@ -300,7 +300,10 @@ namespace Sollemex.UILib
             if (strFile.Trim() != "")
                 ok = true;
             else
+            {
                 ok=false;
+                pictureBox.Image = null;
+            }
 
             if (ok)
             {
@@ -310,7 +313,7 @@ namespace Sollemex.UILib
                 if (bm != null)
                 {
                     pictureBox.Image = bm;
-                    pictureBox.SizeMode = ctlAttrs.ImageSizeMode; result = false;
+                    pictureBox.SizeMode = ctlAttrs.ImageSizeMode; result = true;
                     // if the picture size mode is AutoSize then do not set the size
                     if (ctlAttrs.ImageSizeMode != PictureBoxSizeMode.AutoSize)
                     {
