@@ -257,7 +257,7 @@ namespace Sollemex.Tests.Dialogs1
                 Tool(d, "toolStripBtStop");
                 Assert.Equal("Stopped.", Status(d));
                 d.RefreshRate = 500;
-                Assert.Equal(100, F<Timer>(d, "timerPulse").Interval);
+                Assert.Equal(500, F<Timer>(d, "timerPulse").Interval);
                 d.Initialize();
                 Assert.EndsWith(" : Display Mirror", d.Text);
                 d.Close();

@@ -99,6 +99,7 @@ namespace Sollemex.UILib {
             }
             set {
                 refreshRate = value;
+                timerPulse.Interval = refreshRate;
             }
         }
 
@@ -130,7 +131,8 @@ namespace Sollemex.UILib {
             }
             if (specs != null) {
                 displaySize = specs.Bounds.Size;
-                pictureBox1.Size = displaySize;
+                pictureBox1.Size = new Size((int)(displaySize.Width * scaleFactor), (int)(displaySize.Height * scaleFactor));
+                BitmapsRelease();
                 displayFull = new Bitmap(displaySize.Width, displaySize.Height);
                 displayFullG = Graphics.FromImage(displayFull);
 
@@ -148,6 +150,14 @@ namespace Sollemex.UILib {
             toolStripBtTopMost.Checked = alwaysOnTop;
             TopMost = alwaysOnTop;
             #endregion
+        }
+
+        private void BitmapsRelease() {
+            pictureBox1.Image = null;
+            if (displayFullG != null) { displayFullG.Dispose(); displayFullG = null; }
+            if (displayFull != null) { displayFull.Dispose(); displayFull = null; }
+            if (scaledG != null) { scaledG.Dispose(); scaledG = null; }
+            if (scaledBmp != null) { scaledBmp.Dispose(); scaledBmp = null; }
         }
 
         public void RefreshMirror() {
@@ -297,6 +307,9 @@ namespace Sollemex.UILib {
         protected override void Dispose(bool disposing) {
             if (disposing && components != null) {
                 components.Dispose();
+            }
+            if (disposing) {
+                BitmapsRelease();
             }
             base.Dispose(disposing);
         }
