@@ -238,7 +238,7 @@ namespace Sollemex.UILib
             // 
             // btId
             // 
-            btId.AccessibleName = "Set Custom Wait Time  ";
+            btId.AccessibleName = "Change Identifier";
             btId.Image = global::Sollemex.UILib.Properties.Resources.Id;
             btId.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             btId.Location = new System.Drawing.Point(245, 72);
