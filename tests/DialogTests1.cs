@@ -427,6 +427,13 @@ namespace Sollemex.Tests.Dialogs1
                 Press(d, "btOK");
                 d.Close();
             }
+            using (var d = new IntPairDialog(1, 2, 3))
+            {
+                d.Show();
+                F<NumericUpDown>(d, "numericUpDownVal3").Value = 9;
+                Press(d, "okCanelDlgButton3");   // Reset
+                Assert.Equal(3, d.Value3);
+            }
             using (var d = new IntPairDialog(1, 2, 3, 4))
             {
                 d.Show();

@@ -325,6 +325,7 @@ namespace Sollemex.UILib
 			UIResetValue1();
 			UIResetValue2();
 			UIResetValue3();
+			ResetValuesInit();
 			LocationInit();
 			ValueTextSet();
 		}
@@ -623,6 +624,8 @@ namespace Sollemex.UILib
 				visibleColRatio = 0.75f;
 				break;
 			case 4:
+				this.Value4Visible(true);
+				this.Value3Visible(true);
 				break;
 			default:
 				break;
@@ -652,7 +655,10 @@ namespace Sollemex.UILib
 
 		private void IntPairDialog_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			UIUtils.intPaitDlgRatioKeep = AspectRatioMaintain;
+			if (aspectRatioEnabled)
+			{
+				UIUtils.intPaitDlgRatioKeep = AspectRatioMaintain;
+			}
 
 			if (aspectRatioEnabled & aspectRatioMaintain)
 			{
