@@ -593,7 +593,7 @@ namespace Sollemex.UILib
 
             m2.LineContent = lsNew;
 
-            Range numCntClone = (Range)this.numericCounterRange.Clone();
+            Range numCntClone = (Range)this.NumericCounterRange.Clone();
             m2.NumericCounterRange = numCntClone;
 
             return m2;
