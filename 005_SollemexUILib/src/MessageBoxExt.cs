@@ -77,6 +77,7 @@ namespace Sollemex.UILib {
 
 			SizeF sizeFW = g.MeasureString("W", lineFont);
 			float w = sizeFW.Width ;
+			g.Dispose ();
 			float lineFontHeightFactor = 1 + measureFactor;
 			if (!string.IsNullOrEmpty(lineText2)) {
 				lineFontHeightFactor += 1;
