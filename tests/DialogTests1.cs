@@ -577,6 +577,12 @@ namespace Sollemex.Tests.Dialogs1
                 Assert.Equal(10m, d.ResultValueDec);
                 d.Close();
             }
+            using (var d = new NumericUpDownDialog { ValueMin = 5 })
+            {
+                d.Show();
+                Tool(d, "toolStripBtReset");        // no ValueInit: back to the minimum
+                Assert.Equal(5m, d.ResultValueDec);
+            }
         }
 
         [Fact]

@@ -213,7 +213,9 @@ namespace Sollemex.UILib
 
       private void toolStripBtReset_Click(object sender, EventArgs e)
       {
-        // Returns to the clamped initial value, or to 0 if ValueInit was never set.
+        // Returns to the initial value, or to 0 if ValueInit was never set, clamped into the
+        // current range.
+        ValueInitCheck();
         numericUpDown1.Value = valueInit;
       }
 
