@@ -168,9 +168,8 @@ namespace Sollemex.UILib
             if (forceToTopOfDisplay)
             {
                 // Only Y changes: X from FormLocateOnDisplay is kept, and the top edge is taken
-                // from the screen holding the form's current Location rather than the newly
-                // computed point.
-                Screen s = Screen.FromPoint(this.Location);
+                // from the screen holding the newly computed point.
+                Screen s = Screen.FromPoint(p);
                 p = new Point(p.X,s.Bounds.Top);
             }
             this.Location = p;
