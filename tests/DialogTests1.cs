@@ -619,7 +619,7 @@ namespace Sollemex.Tests.Dialogs1
                 Press(d, "btOK");
                 Assert.True(d.ResultValue);
                 d.ResultValue = false;
-                Assert.True(F<RadioButton>(d, "radioBtYes").Checked);
+                Assert.True(F<RadioButton>(d, "radioBtNo").Checked);
                 d.Close();
             }
         }

@@ -23,7 +23,7 @@ namespace Sollemex.UILib
 		public bool ResultValue
 		{
 			get { return resultValue; }
-			set { resultValue = value; }
+			set { SetDialogValue(value); }
 		}
 		/// <summary>
 		/// The value in the radioBtn for True
