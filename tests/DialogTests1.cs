@@ -639,7 +639,8 @@ namespace Sollemex.Tests.Dialogs1
                 Assert.Equal(1, d.ReplacementSelectedIndex);
                 d.Close();
             }
-            Assert.Throws<ArgumentOutOfRangeException>(() => new ReplaceObjectDialog(new ArrayList(), new ArrayList { "x" }));
+            using (var d = new ReplaceObjectDialog(new ArrayList(), new ArrayList { "x" }))
+                Assert.Equal(-1, F<ComboBox>(d, "comboSourceObject").SelectedIndex);
         }
 
         [Fact]

@@ -75,11 +75,13 @@ namespace Sollemex.UILib
 
 			sourceStrs = SSUtils.GetStingArrayFromArrayList(sourceAL);
 			this.comboSourceObject.Items.AddRange(sourceStrs);
-			this.comboSourceObject.SelectedIndex = 0;
+			if (this.comboSourceObject.Items.Count > 0)
+				this.comboSourceObject.SelectedIndex = 0;
 
 			replaceStrs = SSUtils.GetStingArrayFromArrayList(replacementAL);
 			this.comboReplacementObj.Items.AddRange(replaceStrs);
-			this.comboReplacementObj.SelectedIndex = 0;
+			if (this.comboReplacementObj.Items.Count > 0)
+				this.comboReplacementObj.SelectedIndex = 0;
 
 
 			RePerformLayout();
