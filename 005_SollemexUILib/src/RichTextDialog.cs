@@ -60,10 +60,14 @@ public partial class RichTextDialog : OKCancelDialog {
         fdp.FileName = fileSaveName;
         fdp.Title = "Save As Text or RTF";
         fdp.ForceDialog = true;
-        // Only the box's Text property is written, and nothing is written unless the dialog
-        // returns OK.
+        // An .rtf name gets the box's rich text; any other name gets its Text property. Nothing
+        // is written unless the dialog returns OK.
         if(UIUtils.GetSaveToFileName(fdp) == DialogResult.OK) {
-            SSUtils.WriteStringToFile(fdp.FileName, richTextBox1.Text);
+            if(fdp.FileName.EndsWith(".rtf", StringComparison.OrdinalIgnoreCase)) {
+                richTextBox1.SaveFile(fdp.FileName, RichTextBoxStreamType.RichText);
+            } else {
+                SSUtils.WriteStringToFile(fdp.FileName, richTextBox1.Text);
+            }
         }
     }
 
