@@ -940,7 +940,9 @@ namespace Sollemex.UILib
     private void ElementImageClear()
     {
       imageFile = "";
+      Image oldImage = panelElement.BackgroundImage;
       panelElement.BackgroundImage = null;    // Clear image
+      if (oldImage != null) oldImage.Dispose();
     }
     //-------------------------
     //**clearElementImageToolStripMenuItem_Click
@@ -975,7 +977,9 @@ namespace Sollemex.UILib
         try
         {
           Image iMage = Image.FromFile(imageFile);
+          Image oldImage = panelElement.BackgroundImage;
           panelElement.BackgroundImage = iMage;
+          if (oldImage != null) oldImage.Dispose();
         }
         catch (Exception)
         {
@@ -1129,7 +1133,7 @@ namespace Sollemex.UILib
 
     private void SizePositionDialog_FormClosing(object sender, FormClosingEventArgs e)
     {
-      if (!isModal)       // Non modal cases, cancel closing, just hide the form
+      if (!isModal && e.CloseReason == CloseReason.UserClosing)       // Non modal cases, cancel closing, just hide the form
       {
         e.Cancel = true;
         Hide();
