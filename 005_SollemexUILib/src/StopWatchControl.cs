@@ -276,8 +276,10 @@ namespace Sollemex.UILib
             }
             // The edit dialog receives the current timer. ShowDialog blocks until the dialog
             // closes, so the callback below runs afterwards, whatever result the dialog returns.
-            StopWatchEditDialog swed = new StopWatchEditDialog(this.internalStopWatch);
-            swed.ShowDialog();
+            using (StopWatchEditDialog swed = new StopWatchEditDialog(this.internalStopWatch))
+            {
+                swed.ShowDialog();
+            }
             //------------
             if (this.buttonPushedCallback != null)
             {
