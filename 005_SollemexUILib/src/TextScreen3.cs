@@ -336,7 +336,7 @@ namespace Sollemex.UILib
         {
             if (aId == 0) { return "Default."; }
 
-            if (txtScrnList.Count == 0) { return themeNotFound; }
+            if (txtScrnList == null || txtScrnList.Count == 0) { return themeNotFound; }
 
             TextScreen3 ts = FindById(aId, txtScrnList);
             if (ts == null) { return themeNotFound; }
