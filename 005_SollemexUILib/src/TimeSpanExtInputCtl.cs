@@ -311,7 +311,7 @@ namespace Sollemex.UILib
                 // An over-limit total leaves the new field value and the rebuilt object in place
                 // while the box shows an error. For example, with MaxMillisecs at 3,600,000 and
                 // the other fields at 0, entering 2 hours gives 7,200,000 and is rejected.
-                if ((int)timeSpanExtObject.TimeSpanObj.TotalMilliseconds > maxMillisecs)
+                if (timeSpanExtObject.TimeSpanObj.TotalMilliseconds > maxMillisecs)
                 {
                     string sMaxTimeSpan = SSUtils.GetFormattedTime(TimeSpanExt.GetTimeSpanFromMilliseconds(maxMillisecs), 3, 1);
                     errorProviderTimeSpanDialog.SetError(tb, textboxName + " is out of maximum range " + sMaxTimeSpan);
