@@ -103,6 +103,7 @@ namespace Sollemex.UILib {
 			Color colorTemp = triColorsObj.Color1;
 			triColorsObj.Color1 = triColorsObj.Color2;
 			triColorsObj.Color2 = colorTemp;
+			TriColorsObjReset();
 			ColorChangeUISet();
 		}
 
@@ -111,6 +112,7 @@ namespace Sollemex.UILib {
 			Color colorTemp = triColorsObj.Color1;
 			triColorsObj.Color1 = triColorsObj.Color3;
 			triColorsObj.Color3 = colorTemp;
+			TriColorsObjReset();
 			ColorChangeUISet();
 		}
 
@@ -119,6 +121,7 @@ namespace Sollemex.UILib {
 			Color colorTemp = triColorsObj.Color3;
 			triColorsObj.Color3 = triColorsObj.Color2;
 			triColorsObj.Color2 = colorTemp;
+			TriColorsObjReset();
 			ColorChangeUISet();
 		}
 
@@ -163,6 +166,7 @@ namespace Sollemex.UILib {
 			triColorsObj.Color1 = colorTemp3;
 			triColorsObj.Color2 = colorTemp1;
 			triColorsObj.Color3 = colorTemp2;
+			TriColorsObjReset();
 			ColorChangeUISet();
 		}
 
