@@ -731,6 +731,9 @@ namespace Sollemex.UILib
             if (useIt)
             {
                 currFilterType = UIUtils.FilterTypes[0];
+                uiUpdateInProgress = true;
+                comboBoxStyle.SelectedIndex = 0;
+                uiUpdateInProgress = false;
                 fltrData = new FilterData(currFilterType.FilterTypeId);
                 InitByFilterData();
                 ValueChanged(ACT_FILTERTYPE);
@@ -791,6 +794,7 @@ namespace Sollemex.UILib
                 else
                     StatusMessageSet("Value(s) were invalid.",Severity.Warning);
             }
+            dtDlg.Dispose();
         }
 
         private void btR9_Click(object sender, EventArgs e)
@@ -810,6 +814,7 @@ namespace Sollemex.UILib
                 else
                     StatusMessageSet("Value(s) were invalid.",Severity.Warning);
             }
+            dtDlg.Dispose();
         }
 
         private void btMoveLR1_Click(object sender, EventArgs e)
