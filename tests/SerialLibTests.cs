@@ -177,7 +177,9 @@ namespace Sollemex.Tests.SerialLib
             state.applyColor = null;
             state.marqueeDflt = null;
             state.goToPositions = null;
+            state.id2MigratedV1 = false;
             state.InitNullValues();
+            Assert.True(state.id2MigratedV1);       // the migration runs once
 
             Assert.True(state.authCode1);
             Assert.True(state.useApplyColor);

@@ -856,6 +856,7 @@ namespace Sollemex.VideoMill.SerialLib
 			}
 
 			defaultAttrsVideoItem.Name = "Blank";
+			id2MigratedV1 = true;
 			return;
 		}
 
