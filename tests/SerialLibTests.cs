@@ -369,6 +369,7 @@ namespace Sollemex.Tests.SerialLib
             Assert.Equal(2, script.Steps.Count);
             Assert.All(script.Steps, s => Assert.Equal(MediaItem.MEDIACMD_PLAY, s.Cmd));
             Assert.All(script.Steps, s => Assert.Equal(video.Id2, s.ItemId));
+            Assert.Equal(1, script.AutoStepFindListIndex(script.Steps[1]));     // each step has its own Id2
 
             script.Steps.Add(new AutoStep { Cmd = MediaItem.MEDIACMD_DELAY, IsOffsetTimed = true, Name = "Later" });
             Assert.Equal(2, script.NumberOfSequentialSteps());

@@ -275,6 +275,7 @@ namespace Sollemex.VideoMill.SerialLib
 				if(item.MediaType == MediaItem.TYPE_VIDEO)
 					{
 					aStep = (AutoStep)defaultAutoStep.Clone();
+					aStep.Id2 = UtilsBase.SSUtils.Id2RandomGet();
 					aStep.Cmd = MediaItem.MEDIACMD_PLAY;
 					aStep.ItemId = item.Id2;
 					steps.Add(aStep);
