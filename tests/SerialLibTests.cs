@@ -309,6 +309,7 @@ namespace Sollemex.Tests.SerialLib
             Assert.NotEqual(group.Id2, clone.Id2);
             Assert.Equal(group.groupId2List, clone.groupId2List);
             Assert.NotSame(group.groupId2List, clone.groupId2List);
+            Assert.NotSame(group.groupList, clone.groupList);
             Assert.False(clone.IsModified);
         }
 

@@ -113,6 +113,7 @@ namespace Sollemex.VideoMill.SerialLib {
             OP.Id2 = SSUtils.Id2RandomGet();
             List<int> bL = this.groupId2List.ToList<int>();
             OP.groupId2List = bL;
+            OP.groupList = this.groupList.ToList<string>();
             OP.IsModified = false;
             return OP;
         }
