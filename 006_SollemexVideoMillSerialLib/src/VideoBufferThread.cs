@@ -645,6 +645,7 @@ namespace Sollemex.VideoMill.SerialLib
       }
       else
       {
+        medElemCBs[MEID_TOP].IsCompleted = setValue;
         rc = medElemCBs[MEID_TOP].IsCompleted;
       }
       return rc;
@@ -726,6 +727,7 @@ namespace Sollemex.VideoMill.SerialLib
       if (bitmap != null)
       {
         bitmap.Save(textScreenOutFile, System.Drawing.Imaging.ImageFormat.Png);
+        bitmap.Dispose();
         bitmap = null;
       }
       else
@@ -4388,7 +4390,7 @@ namespace Sollemex.VideoMill.SerialLib
       }
       else if (!isCrossFadeThrd)
       {
-        if (OpenStatus != MedElemCB.OPEN_STATUS_NOT_OPENED | OpenStatus != 6)
+        if (OpenStatus != MedElemCB.OPEN_STATUS_NOT_OPENED & OpenStatus != 6)
         {
           rc = vidWin.MediaElementTop.Position;
         }
