@@ -12,7 +12,7 @@ using Xunit;
 namespace Sollemex.Tests
 {
     /// <summary>
-    /// Jobs J10-J29 of 004_SollemexUtils (IPC ones are in IpcTests).
+    /// Jobs J10-J29 of Sollemex.Utils (IPC ones are in IpcTests).
     /// </summary>
     public class UtilsTests
     {
