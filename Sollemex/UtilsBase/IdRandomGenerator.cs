@@ -18,7 +18,7 @@ namespace Sollemex.UtilsBase
             var bytes = new byte[4];
             _rng.GetBytes(bytes);
             Array.Reverse(bytes);
-            return BitConverter.ToInt32(bytes, 0) & (int)0x7fffffff;
+            return BitConverter.ToInt32(bytes, 0) & 0x7fffffff;
         }
 
         public override int Next(int maxValue)
