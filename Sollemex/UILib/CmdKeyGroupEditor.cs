@@ -91,7 +91,7 @@ namespace Sollemex.UILib
         private void UICommandKeyGroupText(CommandKeyGroup aCmdKeyGrp)
         {
             int type = CommandKey.CmdKeyToStringType;
-            CommandKey.CmdKeyToStringType = 0;
+            CommandKey.CmdKeyToStringType = CommandKey.ToStringIsCommandName;
 
             StringBuilder sb = new StringBuilder();
 
@@ -112,7 +112,7 @@ namespace Sollemex.UILib
             List<CommandKey> cmdKeyList = (List<CommandKey>)aCommandKeyListObj;
 
             int type = CommandKey.CmdKeyToStringType;
-            CommandKey.CmdKeyToStringType = 3;
+            CommandKey.CmdKeyToStringType = CommandKey.ToStringIsCommandNamePlusShortcut;
 
             ArrayListEditor aArrayListEditor = new ArrayListEditor(SSUtils.GetArrayListFromGenericList(cmdKeyList));
             aArrayListEditor.Title = "Shortcuts List";
