@@ -476,25 +476,25 @@ namespace Sollemex.VideoMill.SerialLib {
             result = winMediaInfo.Duration;
           }
           switch (aVideoItem.MediaType) {
-            case 2:   aVideoItem.NaturalVideoHeight = winMediaInfo.MediaHeight;
+            case WinAPILib.MEDIATYPE_VIDEO:   aVideoItem.NaturalVideoHeight = winMediaInfo.MediaHeight;
                       aVideoItem.NaturalVideoWidth  = winMediaInfo.MediaWidth;
               InitVideoItemByNatSize(aVideoItem);
               break;
-            case 1:   InitVideoItemToDefault(aVideoItem);
+            case WinAPILib.MEDIATYPE_AUDIO:   InitVideoItemToDefault(aVideoItem);
               break;
-            case 3:   aVideoItem.NaturalDuration     = MediaManager.imageDfltTimeSpan;
+            case WinAPILib.MEDIATYPE_IMAGE:   aVideoItem.NaturalDuration     = MediaManager.imageDfltTimeSpan;
                       aVideoItem.NaturalVideoHeight  = winMediaInfo.MediaHeight;
                       aVideoItem.NaturalVideoWidth   = winMediaInfo.MediaWidth;
               InitVideoItemByNatSize(aVideoItem);
               aVideoItem.ImageTransparency = SSUtils.IsImageTransparent(aVideoItem.Filename);
               break;
-            case 4:   aVideoItem.NaturalDuration     = MediaManager.imageDfltTimeSpan;
+            case WinAPILib.MEDIATYPE_TEXT:   aVideoItem.NaturalDuration     = MediaManager.imageDfltTimeSpan;
                       aVideoItem.NaturalVideoHeight  = MediaManager.Size640x480.Height;
                       aVideoItem.NaturalVideoWidth   = MediaManager.Size640x480.Width;
               InitVideoItemByNatSize(aVideoItem);
               aVideoItem.ProcessCode = 2;
               break;
-            case 0:   error = true;
+            case WinAPILib.MEDIATYPE_UNKNOWN:   error = true;
               break;
             default:  error = true;
               break;
