@@ -60,9 +60,7 @@ namespace Sollemex.UILib
         #endregion
         private void btEditList_Click(object sender, EventArgs e)
         {
-            Object object1;
-            object1 = CommandKeyListEdit(cmdKeyGroup.CommandKeyList);
-            cmdKeyGroup.CommandKeyList = (List<CommandKey>)object1;
+            cmdKeyGroup.CommandKeyList = (List<CommandKey>)CommandKeyListEdit(cmdKeyGroup.CommandKeyList);
 
             UICommandKeyGroupText(cmdKeyGroup);
         }
