@@ -131,7 +131,6 @@ namespace Sollemex.UILib {
             }
             if (specs != null) {
                 displaySize = specs.Bounds.Size;
-                pictureBox1.Size = new Size((int)(displaySize.Width * scaleFactor), (int)(displaySize.Height * scaleFactor));
                 BitmapsRelease();
                 displayFull = new Bitmap(displaySize.Width, displaySize.Height);
                 displayFullG = Graphics.FromImage(displayFull);
@@ -139,6 +138,7 @@ namespace Sollemex.UILib {
                 double w = displaySize.Width * scaleFactor;
                 double h = displaySize.Height * scaleFactor;
                 scaledBmp = new Bitmap((int)w, (int)h);
+                pictureBox1.Size = scaledBmp.Size;
                 scaledBmpRect = new Rectangle(0, 0, scaledBmp.Width, scaledBmp.Height);
                 scaledG = Graphics.FromImage(scaledBmp);
 
