@@ -86,7 +86,6 @@ namespace Sollemex.UILib
         {
             id2 = SSUtils.Id2RandomGet();
             name = "Visual Attrs " + SSUtils.GetStandardStringIdShort();
-            attrIdEnumValues = Enum.GetValues(typeof(AttrId));
             colors = (ColorGroup)UIUtils.ColorGroupAppDefault.Clone();
         }
 
