@@ -319,6 +319,18 @@ namespace Sollemex.Tests
                     Assert.Equal(new[] { "first", "second", "third", "first" }, got.Where(m => m != "").Take(4));
                     Assert.Equal("", got[1]);
                 }
+
+                // Without Loop the messages run once, then the timer stops.
+                TimedMessages once = new TimedMessages { MessagesFilename = file, MessageDuration = TimeSpan.FromMilliseconds(20), WaitDuration = TimeSpan.FromMilliseconds(10) };
+                once.MessagesRead();
+                once.TimerInit();
+                Assert.True(once.Start());
+                sw.Restart();
+                while (once.IsRunning && sw.ElapsedMilliseconds < 3000)
+                {
+                    Thread.Sleep(10);
+                }
+                Assert.False(once.IsRunning);
             }
             finally
             {
@@ -410,6 +422,10 @@ namespace Sollemex.Tests
             Assert.Equal(10, c.Value);
             c.Reset();
             Assert.Equal(0, c.Value);
+
+            RangeCounter wide = new RangeCounter(-5000000000L, 5000000000L, 0, 1, 0);
+            Assert.Equal(5000000000L, wide.MaxValueInt64);
+            Assert.Equal(-5000000000L, wide.MinValueInt64);
         }
 
         // ---- J22 external program, app log ----

@@ -126,6 +126,11 @@ namespace Sollemex.Utils
                     SSUtils.WriteMessageToAppLog(ex.Message + ". You do not have permissions to this file. error=" + ex.NativeErrorCode);
                     nativeErrCd = ex.NativeErrorCode;
                 }
+                else
+                {
+                    SSUtils.WriteMessageToAppLog(ex.Message + ". error=" + ex.NativeErrorCode);
+                    nativeErrCd = ex.NativeErrorCode;
+                }
             }
             return nativeErrCd;
 

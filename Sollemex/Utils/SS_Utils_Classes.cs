@@ -432,11 +432,11 @@ namespace Sollemex.Utils
 
         public long MaxValueInt64
         {
-            get { return this.range.High; }
+            get { return this.range.HighInt64; }
         }
         public long MinValueInt64
         {
-            get { return this.range.Low; }
+            get { return this.range.LowInt64; }
         }
 
         public int MaxValue

@@ -150,10 +150,10 @@ namespace Sollemex.Utils
 
             if (repeatCount == 0)
             {
+                isRunning = false;
+                timerAppPulse.Stop();
                 if (!haveWaitPhase)
                 {
-                    isRunning = false;
-                    timerAppPulse.Stop();
                     SendMessageClear();
                 }
                 return;
