@@ -707,6 +707,28 @@ namespace Sollemex.Tests.Dialogs1
                 d.Close();
                 Assert.True(d.IsDisposed);
             }
+            // Expand All keeps the days picked so far; Set from Favorites keeps the favorite's time type.
+            using (var d = new ScheduleEditor(s, periods))
+            {
+                d.Show();
+                F<ComboBox>(d, "comboBoxRepeatType").SelectedIndex = Schedule.REPEAT_Weekly;
+                F<ListBox>(d, "listBoxDaysOfWeek").SetSelected(3, true);
+                Press(d, "btExpandAll");
+                Func<string> box = MessageBoxCatch("Validation Errors Detected");   // shown when the days are lost
+                Press(d, "btOK");
+                d.Close();
+                Assert.Equal(1u << 3, d.ScheduleResult.flagsDayOfWeek);
+                Assert.Null(box());
+            }
+            var favorite = new Schedule { TimeType = Schedule.TIMETYPE_RANGE, TimePeriodId2 = periods[1].Id2 };
+            using (var d = new ScheduleEditor(s, periods) { ScheduleFavorites = favorite })
+            {
+                d.Show();
+                Press(d, "btSetFromFavs");
+                Press(d, "btOK");
+                d.Close();
+                Assert.Equal(Schedule.TIMETYPE_RANGE, d.ScheduleResult.TimeType);
+            }
             Assert.Throws<IndexOutOfRangeException>(() => new ScheduleEditor(s, new List<TimePeriod>()));
         }
     }

@@ -185,7 +185,7 @@ namespace Sollemex.UILib
 			expanderCtlFavorites.IsExpanded = expandAll;
 			expanderCtlWeeklyOptions.IsExpanded = expandAll;
 			expanderCtlMonthlybyDateOptions.IsExpanded = expandAll;
-			ResetEditor();
+			UIUpdate();
 		}
 
 		private void ResetEditor()
@@ -193,6 +193,7 @@ namespace Sollemex.UILib
 
 			if (timePeriods != null)
 			{
+				uiInitializing = true;
 				timePeriodsObjArr = timePeriods.GetArrayFromGenericList();
 				int ienItems = Math.Min(20, timePeriodsObjArr.Length);
 				comboBoxTimePeriods.MaxDropDownItems = ienItems;
@@ -209,6 +210,7 @@ namespace Sollemex.UILib
 					schedObj.TimePeriodId2 = tp.Id2;
 				}
 				comboBoxTimePeriods.SelectedIndex = selectedTimePeriodIndex;
+				uiInitializing = false;
 			}
 
 			cbExcludeWeekendDates.Checked = schedObj.ExcludeWeekendDates;
